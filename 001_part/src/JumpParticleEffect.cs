@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class JumpParticleEffect : MonoBehaviour
+{
+	public  void Start ()
+	{
+		GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingLayerName = "GameLayer";
+		GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 1;
+	
+	}
+}

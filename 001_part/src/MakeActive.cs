@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public partial class MakeActive : MonoBehaviour
+{
+    public GameObject objToActivate;
+    public virtual void Start()
+    {
+
+    }
+    public virtual void Update()
+    {
+
+    }
+    public virtual void OnTriggerEnter2D(Collider2D colls)
+    {
+        if (((Component)colls).gameObject.tag == "Player")
+        {
+            objToActivate.SetActive(true);
+            Destroy(gameObject);
+        }
+    }
+}

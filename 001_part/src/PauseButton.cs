@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PauseButton : MonoBehaviour
+{
+    public virtual void Start()
+    {
+
+    }
+}

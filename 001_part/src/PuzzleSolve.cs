@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class PuzzleSolve : MonoBehaviour
+{
+    public virtual void Start()
+    {
+
+    }
+
+    public virtual void Update()
+    {
+
+    }
+}

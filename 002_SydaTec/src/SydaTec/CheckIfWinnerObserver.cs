@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace SydaTec
+{
+public class CheckIfWinnerObserver : AndroidJavaProxy
+{
+	public CheckIfWinnerObserver() :base("com.beltarix.rewardsmodule.CheckIfWinnerObserver")
+	{
+		Debug.Log("CheckIfWinnerObserver constructor");
+	}
+
+	public void onSuccess()
+	{
+		Debug.Log("CheckIfWinnerObserver onSuccess");
+	}
+
+	public void onFailure(string startDate, string endDate, long remainingTime){
+		Debug.Log("CheckIfWinnerObserver onFailure");
+	}
+
+}
+}
