@@ -19,6 +19,7 @@ public class MenuScript : MonoBehaviour
     public static GameObject blackLayer;
 
     public static bool notPurchased;
+    public static int mylevel;
 
     public virtual void Awake()
     {
@@ -27,6 +28,7 @@ public class MenuScript : MonoBehaviour
 
     public virtual void Start()
     {
+        mylevel = int.Parse(Application.loadedLevelName.Substring(5));
         NoAds = GameObject.Find("NoAds");
         failMenu = GameObject.Find("FailMenu");
         failMenu.SetActive(false);

@@ -133,6 +133,7 @@ public class UIScript : MonoBehaviour
 		StartAdsFlag = false;
 		if (Application.loadedLevelName.Contains("LevelSelection"))
 		{
+			levelUnlocked = PlayerPrefs.GetInt("Unlock");
 			if (LockUnlock.checkLock < 9)
 			{
 			}
@@ -462,7 +463,7 @@ public class UIScript : MonoBehaviour
 		}
 	}
 
-	public virtual void FixedUpdate1()
+	public virtual void FixedUpdate()
 	{
 		bool flag;
 		flag = true;

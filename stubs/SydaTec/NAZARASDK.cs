@@ -1,0 +1,163 @@
+// Stand-in for the SDK's C# facade (SydaTec.NAZARASDK) and the services behind it: analytics,
+// permissions, API init, the game config service, ad mediation, reward merchandise and the user
+// ids. No service is reached: each call logs one line naming itself, and a call that takes an
+// observer answers it at once through AndroidJavaProxy.Invoke, as the Java side does. Its data
+// (the game config) come from sdk.json beside the program, or the file named by SDK_STANDIN_FILE.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using UnityEngine;
+
+namespace SydaTec
+{
+	public static class NAZARASDK
+	{
+		static JsonElement Data
+		{
+			get
+			{
+				string path = Environment.GetEnvironmentVariable("SDK_STANDIN_FILE");
+				if (string.IsNullOrEmpty(path))
+					path = Path.Combine(AppContext.BaseDirectory, "sdk.json");
+				return JsonDocument.Parse(File.ReadAllText(path)).RootElement;
+			}
+		}
+
+		static void Log(string line) => Debug.Log("[SDK] " + line);
+
+		static AndroidJavaObject Map(string callback)
+		{
+			var map = new AndroidJavaObject("java.util.HashMap");
+			map.Call("put", "network", "stand-in");
+			map.Call("put", "callback", callback);
+			return map;
+		}
+
+		public static class Analytics
+		{
+			public static void logEvent(string eventName) => Log("Analytics.logEvent " + eventName);
+			public static void TDLogEvent(string eventName, Dictionary<string, string> parameters) =>
+				Log("Analytics.TDLogEvent " + eventName + " " + string.Join(", ", parameters.Select(p => p.Key + "=" + p.Value)));
+			public static bool isEnabled() => true;
+		}
+
+		public static class Util
+		{
+			public static void askPermission(AndroidJavaObject context, AndroidJavaProxy observer)
+			{
+				Log("Util.askPermission");
+				observer.Invoke("onAskPermission", new object[] { true });
+			}
+
+			public static bool hasPermissionGranted(string permission)
+			{
+				Log("Util.hasPermissionGranted " + permission);
+				return true;
+			}
+		}
+
+		public static class Api
+		{
+			public static void apiInit(AndroidJavaProxy observer)
+			{
+				Log("Api.apiInit");
+				observer.Invoke("onApiInit", new object[] { true, "initialised by the stand-in" });
+			}
+		}
+
+		public static class AppConfig
+		{
+			public static string getGameConfig()
+			{
+				Log("AppConfig.getGameConfig");
+				return Data.GetProperty("gameConfig").GetRawText();
+			}
+		}
+
+		public static class Mediation
+		{
+			static AndroidJavaProxy video, interstitial;
+
+			public static void init(AndroidJavaObject context, AndroidJavaProxy videoCallback, AndroidJavaProxy interstitialCallback)
+			{
+				Log("Mediation.init");
+				video = videoCallback;
+				interstitial = interstitialCallback;
+			}
+
+			public static bool isAdReady() => interstitial != null;
+			public static bool isVideoAvailable() => video != null;
+
+			public static void showAd()
+			{
+				Log("Mediation.showAd");
+				if (interstitial == null)
+					return;
+				interstitial.Invoke("onShowAd", new object[] { Map("onShowAd") });
+				interstitial.Invoke("onClosed", new object[] { Map("onClosed") });
+			}
+
+			public static void showVideo()
+			{
+				Log("Mediation.showVideo");
+				if (video == null)
+					return;
+				foreach (var callback in new[] { "onShowVideo", "onAdStarted", "onAdFinished", "onClosed" })
+					video.Invoke(callback, new object[] { Map(callback) });
+			}
+		}
+
+		public static class RewardMerchandise
+		{
+			static string gameId;
+
+			public static void init(AndroidJavaObject context, string id, bool a, bool b)
+			{
+				Log("RewardMerchandise.init " + id);
+				gameId = id;
+			}
+
+			public static bool isCampaignsAvailable() { Log("RewardMerchandise.isCampaignsAvailable"); return false; }
+			public static string getCampaignsResponse() { Log("RewardMerchandise.getCampaignsResponse"); return "[]"; }
+
+			public static void checkIsUserWinner(AndroidJavaProxy observer)
+			{
+				Log("RewardMerchandise.checkIsUserWinner " + gameId);
+				observer.Invoke("onFailure", new object[] { "", "", 0L });
+			}
+
+			public static void isUserWinner(string id, AndroidJavaProxy observer) => NoCampaign("isUserWinner " + id, observer);
+			public static void checkIfUserIsLevelBaseWinner(string campaignId, string giftId, string level, AndroidJavaProxy observer) =>
+				NoCampaign("checkIfUserIsLevelBaseWinner " + campaignId + " " + giftId + " " + level, observer);
+			public static void getLeaderboardRewards(string campaignId, AndroidJavaProxy observer) => NoCampaign("getLeaderboardRewards " + campaignId, observer);
+			public static void getLevelBaseRewards(string campaignId, AndroidJavaProxy observer) => NoCampaign("getLevelBaseRewards " + campaignId, observer);
+
+			static void NoCampaign(string call, AndroidJavaProxy observer)
+			{
+				Log("RewardMerchandise." + call);
+				observer.Invoke("onFailure", new object[] { "no campaign" });
+			}
+
+			public static void submitWinnerDetails(AndroidJavaProxy observer)
+			{
+				Log("RewardMerchandise.submitWinnerDetails");
+				observer.Invoke("onWinnerDetailsSubmitted", new object[] { false });
+			}
+
+			public static void submitWinnerRewardsDetails(string campaignId, string typeGame, string username, string email, string mobile, AndroidJavaProxy observer)
+			{
+				Log("RewardMerchandise.submitWinnerRewardsDetails " + campaignId + " " + typeGame + " " + username + " " + email + " " + mobile);
+				observer.Invoke("onWinnerDetailsSubmitted", new object[] { false });
+			}
+		}
+
+		public static class User
+		{
+			static string fbId, googleId;
+			public static void updateFBId(string id) { fbId = id; Log("User.updateFBId " + fbId); }
+			public static void updateGoogleId(string id) { googleId = id; Log("User.updateGoogleId " + googleId); }
+		}
+	}
+}
