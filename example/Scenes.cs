@@ -95,6 +95,7 @@ public static class Scenes
 		Make("NSDK").AddComponent<NSDK>();
 		var fb = Make("FB");
 		fb.AddComponent<DontDestroyOnLoad>();
+		fb.AddComponent<FBScript>();
 	}
 
 	static UIScript MainCamera()

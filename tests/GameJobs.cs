@@ -29,4 +29,41 @@ public class GameJobs : GameTest
 		Assert.Equal(3 * Pref("CoinValue"), Pref("PlayerScore"));
 		Assert.Null(GameObject.Find("Coin1"));
 	}
+
+	[Fact]
+	public void G05_Facebook_connect_pays_the_first_login_bonus_once_and_disconnect_saves_2()
+	{
+		PlayerPrefs.SetInt("FIRST_TIME", 1);
+		Start("SplashScreen");
+		Click("FacebookBtn");
+		Assert.Equal(1, Pref("Network"));
+		Assert.Equal(1, Pref("FacebookLogin"));
+		Assert.Equal(Pref("FBLoginValue"), Pref("PlayerScore"));
+		Engine.Frame();
+		var popup = GameObject.Find("FacebookBonusText");
+		Assert.Equal("You have earned 1000 coins!", popup.GetComponent<TextMesh>().text);
+		Assert.True(popup.GetComponent<MeshRenderer>().enabled);
+
+		Click("FacebookBonusOK");
+		Engine.Frame();
+		Assert.False(popup.GetComponent<MeshRenderer>().enabled);
+		Click("Connect");
+		Assert.Equal(Pref("FBLoginValue"), Pref("PlayerScore"));
+		Click("Disconnect");
+		Assert.Equal(2, Pref("FacebookLogin"));
+	}
+
+	[Fact]
+	public void G05_Without_a_network_nothing_is_sent_and_the_no_network_sign_shows()
+	{
+		PlayerPrefs.SetInt("FIRST_TIME", 1);
+		Start("SplashScreen");
+		Application.internetReachability = NetworkReachability.NotReachable;
+		string log = Log(() => Click("FacebookBtn"));
+		Engine.Frame();
+		Assert.Equal(0, Pref("Network"));
+		Assert.DoesNotContain("Facebook.login", log);
+		Assert.Equal(0, Pref("FacebookLogin"));
+		Assert.Equal(1f, GameObject.Find("NoNetwork").GetComponent<SpriteRenderer>().color.a);
+	}
 }

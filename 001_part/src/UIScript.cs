@@ -1373,4 +1373,16 @@ public class UIScript : MonoBehaviour
 		isInAppPurchase = false;
 		Invoke("SetTag", 0.1f);
 	}
+
+	public virtual void checkForNetwork()
+	{
+		if (Application.internetReachability != NetworkReachability.NotReachable)
+		{
+			PlayerPrefs.SetInt("Network", 1);
+		}
+		else
+		{
+			PlayerPrefs.SetInt("Network", 0);
+		}
+	}
 }

@@ -1,8 +1,9 @@
 // Stand-in for the SDK's C# facade (SydaTec.NAZARASDK) and the services behind it: analytics,
-// permissions, API init, the game config service, ad mediation, reward merchandise and the user
-// ids. No service is reached: each call logs one line naming itself, and a call that takes an
-// observer answers it at once through AndroidJavaProxy.Invoke, as the Java side does. Its data
-// (the game config) come from sdk.json beside the program, or the file named by SDK_STANDIN_FILE.
+// permissions, API init, the game config service, ad mediation, reward merchandise, the user ids
+// and the Facebook sign-in. No service is reached: each call logs one line naming itself, and a
+// call that takes an observer answers it at once through AndroidJavaProxy.Invoke, as the Java side
+// does. Its data (the game config, the sign-in test user) come from sdk.json beside the program,
+// or from the file named by SDK_STANDIN_FILE.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -151,6 +152,24 @@ namespace SydaTec
 				Log("RewardMerchandise.submitWinnerRewardsDetails " + campaignId + " " + typeGame + " " + username + " " + email + " " + mobile);
 				observer.Invoke("onWinnerDetailsSubmitted", new object[] { false });
 			}
+		}
+
+		public static class Facebook
+		{
+			/// <summary>The sign-in service's user, as the login observer reads it.</summary>
+			public class FacebookUser
+			{
+				public string id, email;
+			}
+
+			public static void login(AndroidJavaProxy observer)
+			{
+				var user = Data.GetProperty("facebookUser");
+				Log("Facebook.login");
+				observer.Invoke("onUserFetched", new object[] { AndroidJavaObject.Wrap(new FacebookUser { id = user.GetProperty("id").GetString(), email = user.GetProperty("email").GetString() }) });
+			}
+
+			public static void logout() => Log("Facebook.logout");
 		}
 
 		public static class User

@@ -19,6 +19,12 @@ public class FacebookLoginObserver : AndroidJavaProxy
 			Debug.Log ("===== facebookId " + fbid + " Email " + fbemail);
 			SydaTec.NAZARASDK.User.updateFBId(fbid);
 			SydaTec.NAZARASDK.Api.apiInit(new InitApiObserver());
+			if (PlayerPrefs.GetInt ("FacebookLogin") == 0)
+			{
+				PlayerPrefs.SetInt ("PlayerScore", PlayerPrefs.GetInt ("PlayerScore") + PlayerPrefs.GetInt ("FBLoginValue"));
+				PlayerPrefs.SetInt ("FBbonus", 1);
+			}
+			PlayerPrefs.SetInt ("FacebookLogin", 1);
 		}
 		else
 		{
