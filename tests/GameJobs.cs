@@ -1,3 +1,4 @@
+using SydaTec;
 using UnityEngine;
 using Xunit;
 
@@ -65,5 +66,56 @@ public class GameJobs : GameTest
 		Assert.DoesNotContain("Facebook.login", log);
 		Assert.Equal(0, Pref("FacebookLogin"));
 		Assert.Equal(1f, GameObject.Find("NoNetwork").GetComponent<SpriteRenderer>().color.a);
+	}
+
+	static void OpenCoinMenuOnTheMap()
+	{
+		Application.LoadLevel("LevelSelection");
+		Engine.Frame();
+		Engine.Frame();
+		Click("Level1");
+		Click("UseCoin");
+	}
+
+	[Fact]
+	public void G13_The_coin_menu_shows_store_prices_and_an_unpaid_purchase_credits_nothing()
+	{
+		PlayerPrefs.SetInt("Life", 0);
+		Start("LevelSelection");
+		OpenCoinMenuOnTheMap();
+		Assert.Equal(": $1.99", GameObject.Find("UseCoinMenu/R5").GetComponent<TextMesh>().text);
+		Assert.Equal(": $6.99", GameObject.Find("UseCoinMenu/R15").GetComponent<TextMesh>().text);
+		Assert.NotNull(GameObject.Find("NoAds"));
+
+		string log = Log(() => Click("InApp1"));
+		Assert.Contains("Error purchasing", log);
+		Assert.Equal(0, Pref("PlayerScore"));
+	}
+
+	[Fact]
+	public void G13_A_paid_purchase_credits_the_pack_or_removes_the_ads()
+	{
+		PlayerPrefs.SetInt("Life", 0);
+		Start("LevelSelection");
+		NAZARASDK.IAB.paidForTests = true;
+		try
+		{
+			OpenCoinMenuOnTheMap();
+			Click("InApp1");
+			Assert.Equal(Pref("Pack1Value"), Pref("PlayerScore"));
+			Wait(0.6f);
+			Assert.Equal("You Have got 2000 Coins", GameObject.Find("Main Camera/YouGotLife/DescriptionText").GetComponent<TextMesh>().text);
+
+			OpenCoinMenuOnTheMap();
+			Click("NoAd");
+			Assert.Equal(1, Pref("NO_ADS"));
+			OpenCoinMenuOnTheMap();
+			Assert.NotNull(GameObject.Find("UseCoinMenu"));
+			Assert.Null(GameObject.Find("NoAds"));
+		}
+		finally
+		{
+			NAZARASDK.IAB.paidForTests = false;
+		}
 	}
 }

@@ -5,6 +5,7 @@ using UnityEngine.SocialPlatforms;
 using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
+using SydaTec;
 
 [Serializable]
 public class UIScript : MonoBehaviour
@@ -1109,6 +1110,7 @@ public class UIScript : MonoBehaviour
 																								obj26 = RuntimeServices.Coerce(obj26, typeof(UnityEngine.Object));
 																							}
 																							Destroy((UnityEngine.Object)obj26, 0.1f);
+																							NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_CURRENCY_10, new OnIabPurchaseFinishedListener());
 																						}
 																						else
 																						{
@@ -1122,6 +1124,7 @@ public class UIScript : MonoBehaviour
 																									obj27 = RuntimeServices.Coerce(obj27, typeof(UnityEngine.Object));
 																								}
 																								Destroy((UnityEngine.Object)obj27, 0.1f);
+																								NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_CURRENCY_20, new OnIabPurchaseFinishedListener());
 																							}
 																							else
 																							{
@@ -1135,6 +1138,7 @@ public class UIScript : MonoBehaviour
 																										obj28 = RuntimeServices.Coerce(obj28, typeof(UnityEngine.Object));
 																									}
 																									Destroy((UnityEngine.Object)obj28, 0.1f);
+																									NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_CURRENCY_30, new OnIabPurchaseFinishedListener());
 																								}
 																								else
 																								{
@@ -1148,6 +1152,7 @@ public class UIScript : MonoBehaviour
 																											obj29 = RuntimeServices.Coerce(obj29, typeof(UnityEngine.Object));
 																										}
 																										Destroy((UnityEngine.Object)obj29, 0.1f);
+																										NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_NO_ADS, new OnIabPurchaseFinishedListener());
 																									}
 																									else
 																									{

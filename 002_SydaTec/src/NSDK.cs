@@ -37,6 +37,7 @@ public class NSDK : MonoBehaviour
 		context = jclass.GetStatic<AndroidJavaObject>("currentActivity");
 		AskPermissionObserver obs = new AskPermissionObserver();
 		NAZARASDK.Util.askPermission(context,obs);
+		NAZARASDK.IAB.setup(context, GameConstants.IN_APP_KEY, new OnIabSetupFinishedListener());
 
 		if(isRewardOn){NAZARASDK.RewardMerchandise.init (context, RM_GAME_ID, true, false);}
 	}

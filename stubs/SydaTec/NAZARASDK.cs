@@ -1,9 +1,10 @@
 // Stand-in for the SDK's C# facade (SydaTec.NAZARASDK) and the services behind it: analytics,
-// permissions, API init, the game config service, ad mediation, reward merchandise, the user ids
-// and the Facebook sign-in. No service is reached: each call logs one line naming itself, and a
-// call that takes an observer answers it at once through AndroidJavaProxy.Invoke, as the Java side
-// does. Its data (the game config, the sign-in test user) come from sdk.json beside the program,
-// or from the file named by SDK_STANDIN_FILE.
+// permissions, API init, the game config service, ad mediation, reward merchandise, the user ids,
+// in-app billing and the Facebook sign-in. No service is reached: each call logs one line naming
+// itself, and a call that takes an observer answers it at once through AndroidJavaProxy.Invoke,
+// as the Java side does. Its data (the game config, the store's prices, the sign-in test user)
+// come from sdk.json beside the program, or from the file named by SDK_STANDIN_FILE. The billing
+// service answers every purchase unpaid.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -151,6 +152,67 @@ namespace SydaTec
 			{
 				Log("RewardMerchandise.submitWinnerRewardsDetails " + campaignId + " " + typeGame + " " + username + " " + email + " " + mobile);
 				observer.Invoke("onWinnerDetailsSubmitted", new object[] { false });
+			}
+		}
+
+		public static class IAB
+		{
+			/// <summary>Unpaid unless a test sets it: only test code makes purchases go through.</summary>
+			public static bool paidForTests;
+
+			public class IabResult
+			{
+				readonly bool success;
+				public IabResult(bool success) { this.success = success; }
+				public bool isSuccess() => success;
+				public bool isFailure() => !success;
+				public override string ToString() => "IabResult: " + (success ? "success" : "unpaid");
+			}
+
+			public class SkuDetails
+			{
+				readonly string price;
+				public SkuDetails(string price) { this.price = price; }
+				public string getPrice() => price;
+			}
+
+			public class Inventory
+			{
+				readonly List<string> skus;
+				public Inventory(List<string> skus) { this.skus = skus; }
+
+				/// <summary>The store's price of a queried product (sdk.json names it by the last part of its id).</summary>
+				public SkuDetails getSkuDetails(string sku) =>
+					skus.Contains(sku) && Data.GetProperty("prices").TryGetProperty(sku.Substring(sku.LastIndexOf('.') + 1), out var p) ? new SkuDetails(p.GetString()) : null;
+				public bool hasPurchase(string sku) => false;
+			}
+
+			public class Purchase
+			{
+				readonly string sku;
+				public Purchase(string sku) { this.sku = sku; }
+				public string getSku() => sku;
+			}
+
+			public static void setup(AndroidJavaObject context, string key, AndroidJavaProxy observer)
+			{
+				Log("IAB.setup");
+				observer.Invoke("onIabSetupFinished", new object[] { AndroidJavaObject.Wrap(new IabResult(true)) });
+			}
+
+			public static void queryInventory(AndroidJavaObject skuList, AndroidJavaProxy observer)
+			{
+				var skus = new List<string>();
+				for (int i = 0; i < skuList.Call<int>("size"); i++)
+					skus.Add(skuList.Call<string>("get", i));
+				Log("IAB.queryInventory " + string.Join(", ", skus));
+				observer.Invoke("onQueryInventoryFinished", new object[] { AndroidJavaObject.Wrap(new IabResult(true)), AndroidJavaObject.Wrap(new Inventory(skus)) });
+			}
+
+			public static void launchPurchaseFlow(string sku, AndroidJavaProxy observer)
+			{
+				Log("IAB.launchPurchaseFlow " + sku + (paidForTests ? ": paid" : ": unpaid"));
+				observer.Invoke("onIabPurchaseFinished", new object[] { AndroidJavaObject.Wrap(new IabResult(paidForTests)), paidForTests ? AndroidJavaObject.Wrap(new Purchase(sku)) : null });
 			}
 		}
 

@@ -641,11 +641,6 @@ namespace SydaTec
 		    public OnIabPurchaseFinishedListener():base("in.co.cc.nsdk.network.observers.GoogleIAB.OnIabPurchaseFinishedListener")
 			{
 			    Debug.Log("===== OnIabPurchaseFinishedListener constructor");
-			}
-
-
-			void Start() {
-			
 				Flurry = GameObject.Find("Flurry");
 				fScript = Flurry.GetComponent<FlurryScript>();
 			}
@@ -748,6 +743,7 @@ namespace SydaTec
 				AndroidJavaObject skuList = CSharpUtil.getArrayListFromList(intList);
 				
 				AndroidJavaObject array1 = skuList.Call<AndroidJavaObject>("subList",new object[2]{0,SKUS.Length});
+				NAZARASDK.IAB.queryInventory(array1, new QueryInventoryFinishedListener());
 				
 				
 				
