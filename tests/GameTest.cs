@@ -33,7 +33,16 @@ public abstract class GameTest
 		Engine.Frame();
 	}
 
+	protected static void Escape()
+	{
+		Input.SetKeyDown(KeyCode.Escape);
+		Engine.Frame();
+	}
+
 	protected static void Wait(float seconds) => Engine.Run(seconds);
+	protected static bool Shown(string name) => GameObject.Find(name) != null;
+	protected static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>()?.text ?? GameObject.Find(name).GetComponent<UnityEngine.UI.Text>().text;
+	protected static string Clip(string name) => GameObject.Find(name).GetComponent<Animator>().state;
 	protected static int Pref(string key) => PlayerPrefs.GetInt(key);
 	protected static string Scene => Application.loadedLevelName;
 
