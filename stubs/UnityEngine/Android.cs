@@ -131,13 +131,15 @@ namespace UnityEngine
 
 		public void CallStatic(string methodName, params object[] args) => CallStatic<object>(methodName, args);
 
-		/// <summary>java.lang.reflect.Array's newInstance(class, length) and set(array, index, value).</summary>
+		/// <summary>java.lang.reflect.Array's newInstance(class, length), set(array, index, value) and get(array, index).</summary>
 		public T CallStatic<T>(string methodName, params object[] args)
 		{
 			if (className == "java.lang.reflect.Array" && methodName == "newInstance")
 				return As<T>(new AndroidJavaObject(((AndroidJavaObject)args[0]).className + "[]") { value = new object[Convert.ToInt32(args[1])] });
 			if (className == "java.lang.reflect.Array" && methodName == "set")
 				((object[])((AndroidJavaObject)args[0]).value)[Convert.ToInt32(args[1])] = Unwrap(args[2]);
+			if (className == "java.lang.reflect.Array" && methodName == "get")
+				return As<T>(((object[])((AndroidJavaObject)args[0]).value)[Convert.ToInt32(args[1])]);
 			return default;
 		}
 	}
