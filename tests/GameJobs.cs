@@ -291,6 +291,12 @@ public class GameJobs : GameTest
 		Assert.Equal(9, Pref("Life"));
 		Engine.Frame();
 		Assert.Equal("05:00", Text("WaitTimerText"));
+
+		var countdown = Scenes.Make("Countdown");
+		countdown.AddComponent<TextMesh>();
+		countdown.AddComponent<TimeFormat>().time = 65;
+		Engine.Frame();
+		Assert.Equal("01:04:98", Text("Countdown"));
 	}
 
 	[Fact]
