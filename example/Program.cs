@@ -54,6 +54,7 @@ public static class Program
 				return;
 			case "background":
 			case "foreground":
+				Engine.ApplicationFocus(word[0] == "foreground");
 				Engine.ApplicationPause(word[0] == "background");
 				return;
 			case "show":

@@ -22,7 +22,7 @@ namespace UnityEngine
 		static bool building;
 		static int pendingLoad = -1;
 		internal static double clock;
-		public static int FrameCount { get; private set; }
+		static int FrameCount;
 		/// <summary>Every exception a script threw; the engine logs it and goes on, as the real one does.</summary>
 		public static readonly List<Exception> Errors = new List<Exception>();
 
@@ -32,7 +32,6 @@ namespace UnityEngine
 
 		/// <summary>Adds a scene to the build order: its name and the method that builds its objects.</summary>
 		public static void RegisterScene(string name, Action build) => scenes.Add((name, build));
-		public static IReadOnlyList<string> SceneNames => scenes.Select(s => s.name).ToList();
 
 		/// <summary>Forgets every object, scene, timer and preference: a fresh start for a test.</summary>
 		public static void Reset()

@@ -72,7 +72,6 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get; private set; }
 		public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
-		public static bool GetMouseButtonUp(int button) => button == 0 && mouseUp;
 		public static bool GetButtonDown(string name) => name == "Fire1" && mouseDown;
 		public static bool GetButtonUp(string name) => name == "Fire1" && mouseUp;
 		public static int touchCount => touchList.Length;
