@@ -89,8 +89,9 @@ public static class Scenes
 	/// <summary>The objects that live through every scene; made once, in the first scene.</summary>
 	public static void Persistent()
 	{
-		Make("BGSound").AddComponent<AudioSource>();
-		GameObject.Find("BGSound").AddComponent<BGSound>();
+		var bg = Make("BGSound");
+		bg.AddComponent<AudioSource>();
+		bg.AddComponent<BGSound>();
 		Make("Flurry").AddComponent<FlurryScript>();
 		Make("NSDK").AddComponent<NSDK>();
 		var fb = Make("FB");
