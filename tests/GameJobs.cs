@@ -36,6 +36,7 @@ public class GameJobs : GameTest
 	{
 		PlayerPrefs.SetInt("FIRST_TIME", 1);
 		Start("SplashScreen");
+		Assert.Equal(0f, GameObject.Find("NoNetwork").GetComponent<SpriteRenderer>().color.a);
 		Click("FacebookBtn");
 		Assert.Equal(1, Pref("Network"));
 		Assert.Equal(1, Pref("FacebookLogin"));
@@ -74,6 +75,7 @@ public class GameJobs : GameTest
 		Engine.Frame();
 		Engine.Frame();
 		Click("Level1");
+		Wait(0.2f);
 		Click("UseCoin");
 	}
 
@@ -101,17 +103,16 @@ public class GameJobs : GameTest
 		try
 		{
 			OpenCoinMenuOnTheMap();
-			Click("InApp1");
-			Assert.Equal(Pref("Pack1Value"), Pref("PlayerScore"));
-			Wait(0.6f);
-			Assert.Equal("You Have got 2000 Coins", GameObject.Find("Main Camera/YouGotLife/DescriptionText").GetComponent<TextMesh>().text);
-
-			OpenCoinMenuOnTheMap();
 			Click("NoAd");
 			Assert.Equal(1, Pref("NO_ADS"));
 			OpenCoinMenuOnTheMap();
 			Assert.NotNull(GameObject.Find("UseCoinMenu"));
 			Assert.Null(GameObject.Find("NoAds"));
+
+			Click("InApp1");
+			Assert.Equal(Pref("Pack1Value"), Pref("PlayerScore"));
+			Wait(0.6f);
+			Assert.Equal("You Have got 2000 Coins", GameObject.Find("Main Camera/YouGotLife/DescriptionText").GetComponent<TextMesh>().text);
 		}
 		finally
 		{
@@ -257,6 +258,9 @@ public class GameJobs : GameTest
 		Click("Pause");
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Shown("PauseMenu"));
+		float x = GameObject.Find("Player").transform.position.x;
+		Wait(0.2f);
+		Assert.True(GameObject.Find("Player").transform.position.x > x);
 
 		Engine.ApplicationPause(true);
 		Assert.True(UIScript.isPaused && Shown("PauseMenu"));
@@ -315,5 +319,26 @@ public class GameJobs : GameTest
 		Click("LifePurchase");
 		Assert.Equal(500, Pref("PlayerScore"));
 		Assert.Equal(5, Pref("Life"));
+	}
+
+	[Fact]
+	public void G12_Cart_opens_RegainLife_where_quick_lives_cost_100_coins()
+	{
+		PlayerPrefs.SetInt("Life", 2);
+		PlayerPrefs.SetInt("PlayerScore", 350);
+		Start("LevelSelection");
+		Click("Cart");
+		Engine.Frame();
+		Assert.Equal("RegainLife", Scene);
+		Click("Plus");
+		Click("Plus");
+		Click("Minus");
+		Assert.Equal(250, Pref("PlayerScore"));
+		Engine.Frame();
+		Assert.Equal("1", Text("GetLifeText"));
+		Click("Buy");
+		Assert.Equal(3, Pref("Life"));
+		Assert.False(Shown("Buy"));
+		Assert.Empty(Engine.Errors);
 	}
 }

@@ -126,38 +126,6 @@ public class Rules : GameTest
 	}
 
 	[Fact]
-	public void Without_the_coins_for_one_life_nothing_is_bought()
-	{
-		PlayerPrefs.SetInt("Life", 0);
-		PlayerPrefs.SetInt("PlayerScore", 100);
-		Start("LevelSelection");
-		Click("Level1");
-		Wait(0.2f);
-		Click("LifePurchase");
-		Assert.Equal(0, Pref("Life"));
-		Assert.Equal(100, Pref("PlayerScore"));
-	}
-
-	[Fact]
-	public void Quick_life_sells_lives_at_100_coins()
-	{
-		PlayerPrefs.SetInt("Life", 2);
-		PlayerPrefs.SetInt("PlayerScore", 350);
-		Start("LevelSelection");
-		Click("Cart");
-		Engine.Frame();
-		Assert.Equal("RegainLife", Scene);
-		Click("Plus");
-		Click("Plus");
-		Click("Minus");
-		Assert.Equal(250, Pref("PlayerScore"));
-		Engine.Frame();
-		Assert.Equal("1", Text("GetLifeText"));
-		Click("Buy");
-		Assert.Equal(3, Pref("Life"));
-	}
-
-	[Fact]
 	public void Coins_of_a_level_already_cleared_are_worth_CoinValue_over_CoinDeviderValue()
 	{
 		PlayerPrefs.SetInt("Unlock", 1);

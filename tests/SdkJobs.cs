@@ -198,8 +198,7 @@ public class SdkJobs : GameTest
 		foreach (var type in observers)
 		{
 			var proxy = (AndroidJavaProxy)Activator.CreateInstance(type);
-			// VideoAdCallBack.onVideoGratified has an empty body in the first commit
-			foreach (var m in type.GetMethods().Where(m => m.DeclaringType == type && !m.IsStatic && !m.IsSpecialName && m.Name != "onVideoGratified"))
+			foreach (var m in type.GetMethods().Where(m => m.DeclaringType == type && !m.IsStatic && !m.IsSpecialName))
 			{
 				object[] args = m.GetParameters().Select(p => p.ParameterType == typeof(AndroidJavaObject) ? AndroidJavaObject.Wrap("arg")
 					: p.ParameterType == typeof(string) ? "arg" : p.ParameterType == typeof(bool) ? true : Convert.ChangeType(1, p.ParameterType)).ToArray();

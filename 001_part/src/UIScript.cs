@@ -188,6 +188,7 @@ public class UIScript : MonoBehaviour
 		{
 			fScript.LogEvent(("LEVEL_LOADED_" + Application.loadedLevelName.Substring(5)));
 		}
+		checkForNetwork();
 	}
 
 	public virtual void CheckForBuyButton()
@@ -429,11 +430,11 @@ public class UIScript : MonoBehaviour
 					Debug.Log("===== SET TAG ELSE");
 					if (this.purchaseLife != null)
 					{
-						this.purchaseLife.SetActive(true);
+						this.purchaseLife.SetActive(false);
 					}
 					if (gameObject != null)
 					{
-						gameObject.SetActive(false);
+						gameObject.SetActive(true);
 					}
 				}
 			}
@@ -632,7 +633,7 @@ public class UIScript : MonoBehaviour
 				{
 					PlayerPrefs.SetInt("Life", PlayerPrefs.GetInt("Life") + QuickLife.getLife);
 					QuickLife.getLife = 0;
-					GetComponent<Collider>().gameObject.SetActive(false);
+					raycastHit.collider.gameObject.SetActive(false);
 				}
 				if (raycastHit.collider.tag == "Buy1" || raycastHit.collider.tag == "PurchaseBuy1")
 				{
@@ -1004,6 +1005,7 @@ public class UIScript : MonoBehaviour
 																	isPaused = false;
 																	MenuScript.SetUnPause(MenuScript.RESUME);
 																	Time.timeScale = 1;
+																	ActiveInactive.isTimer = true;
 																}
 																else
 																{

@@ -90,6 +90,7 @@ namespace SydaTec
 
 		public void onVideoGratified (AndroidJavaObject videoResponse)
 		{
+			Debug.Log("===== onVideoGratified :"+ videoResponse);
 		}
 
 		public void onVideoSkipped () 
