@@ -52,6 +52,15 @@ public static class Program
 			case "send" when target != null:
 				target.SendMessage(word[2], word.Length < 4 ? null : int.TryParse(word[3], out int i) ? i : bool.TryParse(word[3], out bool b) ? b : (object)word[3]);
 				return;
+			case "network":
+				Application.internetReachability = word[1] == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
+				return;
+			case "device":
+				Application.isEditor = word[1] != "on";
+				return;
+			case "swipe":
+				Swipe(float.Parse(word[1], System.Globalization.CultureInfo.InvariantCulture));
+				return;
 			case "background":
 			case "foreground":
 				Engine.ApplicationFocus(word[0] == "foreground");
@@ -73,11 +82,26 @@ public static class Program
 		Console.WriteLine("unknown command: " + word[0]);
 	}
 
+	/// <summary>A touch that begins at the origin, moves by dx over five frames and ends.</summary>
+	static void Swipe(float dx)
+	{
+		var step = new Vector2(dx / 5, 0);
+		Input.SetTouches(new Touch(new Vector2(0, 0), TouchPhase.Began));
+		Engine.Frame();
+		for (int i = 1; i <= 5; i++)
+		{
+			Input.SetTouches(new Touch(step * i, TouchPhase.Moved, step));
+			Engine.Frame();
+		}
+		Input.SetTouches(new Touch(step * 5, TouchPhase.Ended));
+		Engine.Frame();
+	}
+
 	static string TextOf(GameObject go) => go.GetComponent<TextMesh>()?.text ?? go.GetComponent<Text>()?.text;
 
 	static void Show(string[] names)
 	{
-		Console.WriteLine("scene " + Application.loadedLevel + " " + Application.loadedLevelName);
+		Console.WriteLine("scene " + Application.loadedLevel + " " + Application.loadedLevelName + (Camera.main != null ? ", camera at x " + Camera.main.transform.position.x : ""));
 		if (names.Length == 0)
 		{
 			foreach (var go in Engine.Live.Where(g => g.activeInHierarchy && !string.IsNullOrEmpty(TextOf(g))))

@@ -358,7 +358,7 @@ public static class Scenes
 		var sounds = player.AddComponent<BheemSounds>();
 		sounds.dust = Sprite("Dust", player);
 		sounds.bang = Sprite("Bang", player);
-		player.AddComponent<BheemSpine>();
+		Animated("BheemSpine", player).AddComponent<BheemSpine>();
 		player.AddComponent<SpawnPlayer>();
 		player.AddComponent<ActiveIsTrigger>();
 		if (n % 2 == 0)

@@ -233,6 +233,7 @@ public class GameJobs : GameTest
 		Start("Level1");
 		Wait(3.5f);
 		Assert.True(Shown("ClearMenu"));
+		Assert.Equal("Victory", Clip("Player"));
 		Assert.Equal(1, Pref("Level1"));
 		Assert.Equal(1, Pref("Unlock"));
 		Assert.Equal(": 30", Text("CoinStatusText"));

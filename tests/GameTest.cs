@@ -14,6 +14,8 @@ public abstract class GameTest
 	{
 		Engine.Reset();
 		Scenes.Register();
+		// as at a fresh start: a club level's swing left in a static would hold the player's clip
+		Raycast2D.gadaHit = false;
 	}
 
 	/// <summary>Makes the objects that live through every scene (NSDK starts in the first frame), gives the

@@ -183,7 +183,8 @@ public class SdkJobs : GameTest
 		});
 		Assert.Contains("consuming success", log);
 		Assert.Contains("Error while consuming", log);
-		Assert.Null(BeltarixConstants.Auth.ACCESS_TOKEN);
+		Assert.Equal("access_token", BeltarixConstants.Auth.ACCESS_TOKEN);
+		Assert.Equal("wins", BeltarixConstants.LeaderBoard.LeaderBoardType.WINS);
 	}
 
 	[Fact]

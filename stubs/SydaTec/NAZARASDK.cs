@@ -2,9 +2,9 @@
 // permissions, API init, the game config service, ad mediation, reward merchandise, the user ids,
 // in-app billing and the Facebook sign-in. No service is reached: each call logs one line naming
 // itself, and a call that takes an observer answers it at once through AndroidJavaProxy.Invoke,
-// as the Java side does. Its data (the game config, the store's prices, the sign-in test user)
-// come from sdk.json beside the program, or from the file named by SDK_STANDIN_FILE. The billing
-// service answers every purchase unpaid.
+// as the Java side does. Its data (the game config, the store's prices, the sign-in test user, the
+// Java statics that AndroidJavaClass.GetStatic serves) come from sdk.json beside the program, or
+// from the file named by SDK_STANDIN_FILE. The billing service answers every purchase unpaid.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +16,7 @@ namespace SydaTec
 {
 	public static class NAZARASDK
 	{
-		static JsonElement Data
+		internal static JsonElement Data
 		{
 			get
 			{

@@ -125,9 +125,15 @@ namespace UnityEngine
 
 		public AndroidJavaClass(string className) : base(className.Replace('/', '.')) { }
 
-		/// <summary>The current activity of UnityPlayer; any other static is not held here and reads as null.</summary>
-		public T GetStatic<T>(string fieldName) =>
-			className == "com.unity3d.player.UnityPlayer" && fieldName == "currentActivity" ? As<T>(activity) : default;
+		/// <summary>The current activity of UnityPlayer, or a static that sdk.json's javaStatics holds (Java class
+		/// name -> field -> value); any other static is not held here and reads as null.</summary>
+		public T GetStatic<T>(string fieldName)
+		{
+			if (className == "com.unity3d.player.UnityPlayer" && fieldName == "currentActivity")
+				return As<T>(activity);
+			return SydaTec.NAZARASDK.Data.TryGetProperty("javaStatics", out var statics) && statics.TryGetProperty(className, out var fields)
+				&& fields.TryGetProperty(fieldName, out var field) ? As<T>(field.ToString()) : default;
+		}
 
 		public void CallStatic(string methodName, params object[] args) => CallStatic<object>(methodName, args);
 

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -203,7 +204,8 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
 		/// <summary>Calls the method of that name, whatever its access, as the engine does; a message method may
-		/// leave out its one parameter. False if the target has no such method.</summary>
+		/// leave out its one parameter, and its argument is converted to the parameter's type where it converts
+		/// (else an error is logged). False if the target has no such method.</summary>
 		internal static bool Call(object target, string name, object[] args)
 		{
 			var key = (target.GetType(), name, args.Length);
@@ -217,9 +219,22 @@ namespace UnityEngine
 			}
 			if (m == null)
 				return false;
+			var parameters = m.GetParameters();
+			if (parameters.Length == 1 && args[0] != null && !parameters[0].ParameterType.IsInstanceOfType(args[0]))
+			{
+				try
+				{
+					args = new[] { Convert.ChangeType(args[0], parameters[0].ParameterType, CultureInfo.InvariantCulture) };
+				}
+				catch (Exception e) when (e is InvalidCastException || e is FormatException || e is OverflowException)
+				{
+					Debug.LogError("SendMessage " + name + " has no receiver for a " + args[0].GetType().Name + "!");
+					return true;
+				}
+			}
 			try
 			{
-				m.Invoke(target, m.GetParameters().Length == 0 ? new object[0] : args);
+				m.Invoke(target, parameters.Length == 0 ? new object[0] : args);
 			}
 			catch (TargetInvocationException e)
 			{
