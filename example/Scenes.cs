@@ -188,16 +188,16 @@ public static class Scenes
 		splashFb.textObject = Sprite("FacebookOfferText");
 		splashFb.fbConnect = new Sprite("fbConnect");
 		splashFb.coinTexture = new Sprite("coinTexture");
-		Animated("CrossPromo");
-		Button("OpenURL", GameObject.Find("CrossPromo"));
-		Button("GetLater", GameObject.Find("CrossPromo"));
+		var promo = Animated("CrossPromo");
+		Button("OpenURL", promo);
+		Button("GetLater", promo);
 		Make("OpenURLClicked").AddComponent<OpenURLClicked>();
 		Animated("QAnimation").AddComponent<QAnimation>();
 		Animated("QAnimation1").AddComponent<QAnimation1>();
 	}
 
 	/// <summary>The buy popup under the camera: LifePurchase (tagged Buy1/3/5 by SetTag) and UseCoin.</summary>
-	static void BuyMenus(GameObject cam)
+	static GameObject BuyMenus(GameObject cam)
 	{
 		var buy = Make("Buy", cam);
 		Button("LifePurchase", buy, "Buy1");
@@ -206,6 +206,7 @@ public static class Scenes
 		Button("Purchase", got, "PurchaseBuy1");
 		Label("DescriptionText", got);
 		Button("CongratsLifeOk", Make("CongratulationsLife", cam));
+		return buy;
 	}
 
 	/// <summary>The coin menu: pack sizes and prices (texts named as the menu's script looks them up), the packs and the No-Ads button.</summary>
@@ -310,7 +311,7 @@ public static class Scenes
 		var ui = MainCamera();
 		var cam = ui.gameObject;
 		cam.AddComponent<AnimateZoomOut>();
-		BuyMenus(cam);
+		var buy = BuyMenus(cam);
 		foreach (var name in new[] { "Life", "Life1", "Life2", "Life3", "Life4", "Life5", "Bheem", "CoinBase", "LevelBase", "StarUI", "Start", "Star1", "Star2", "Star3", "LevelScoreCoin", "TextPos", "CamTarget" })
 			Sprite(name);
 		UiText("Score");
@@ -394,8 +395,9 @@ public static class Scenes
 		}
 		Sprite("MoveCoin", tag: "MoveCoin", y: 20);
 		Sprite("MoveStar", tag: "MoveStar", y: 20);
-		Trigger("Star", 6, "Star").AddComponent<Animator>();
-		GameObject.Find("Star").AddComponent<StarCollect>();
+		var star = Trigger("Star", 6, "Star");
+		star.AddComponent<Animator>();
+		star.AddComponent<StarCollect>();
 		var spring = Trigger("Spring", 8, "Spring");
 		spring.AddComponent<Animator>();
 		spring.AddComponent<SpringAnimation>();
@@ -425,8 +427,8 @@ public static class Scenes
 		var tapToJump = Make("TapTOJump").AddComponent<TapTOJump>();
 		tapToJump.arrowObj = Sprite("TapArrow");
 		tapToJump.textObj = Sprite("TapText");
-		Label("LifeCountText", GameObject.Find("Main Camera/Buy")).AddComponent<LifeCountText>();
-		Label("LifePriceText", GameObject.Find("Main Camera/Buy")).AddComponent<LifePriceText>();
+		Label("LifeCountText", buy).AddComponent<LifeCountText>();
+		Label("LifePriceText", buy).AddComponent<LifePriceText>();
 		Label("WaitTimerText").AddComponent<WaitTimerText>();
 		Label("LevelTitle").AddComponent<Text3DSorter>();
 		Fade();

@@ -118,8 +118,7 @@ public class SdkJobs : GameTest
 		wall.Invoke("onVisibleChange", new object[] { true, true });
 		Assert.Equal(1, Pref("Bee7WallShowing"));
 		Assert.Equal(0, Pref("Mute"));
-		Input.SetKeyDown(KeyCode.Escape);
-		Engine.Frame();
+		Escape();
 		Assert.Null(GameObject.Find("Exit"));
 		log = Log(() => Click("FacebookBtn"));
 		Assert.DoesNotContain("Facebook.login", log);

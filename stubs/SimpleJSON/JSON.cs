@@ -1,6 +1,7 @@
 // Stand-in for the SimpleJSON library, written on System.Text.Json: JSON.Parse and a node's string
 // indexer, Count, AsInt, AsBool and ToString. A missing key gives an empty node (0, false, "").
 using System.Globalization;
+using System.Linq;
 using System.Text.Json;
 
 namespace SimpleJSON
@@ -18,15 +19,7 @@ namespace SimpleJSON
 		public JSONNode this[string key] =>
 			new JSONNode(element?.ValueKind == JsonValueKind.Object && element.Value.TryGetProperty(key, out var v) ? v : (JsonElement?)null);
 
-		public int Count => element?.ValueKind == JsonValueKind.Object ? Enumerate() : element?.ValueKind == JsonValueKind.Array ? element.Value.GetArrayLength() : 0;
-
-		int Enumerate()
-		{
-			int n = 0;
-			foreach (var _ in element.Value.EnumerateObject())
-				n++;
-			return n;
-		}
+		public int Count => element?.ValueKind == JsonValueKind.Object ? element.Value.EnumerateObject().Count() : element?.ValueKind == JsonValueKind.Array ? element.Value.GetArrayLength() : 0;
 
 		public int AsInt
 		{

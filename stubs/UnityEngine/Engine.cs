@@ -301,7 +301,7 @@ namespace UnityEngine
 
 		// ---- 2D contacts: each pair of boxes that starts to overlap, one of them with a Rigidbody2D.
 		static IEnumerable<Collider2D> Colliders2D() =>
-			objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && !c.destroyed).ToList();
+			objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && !c.destroyed);
 
 		static void Contacts()
 		{
