@@ -20,6 +20,7 @@ public class GameJobs : GameTest
 	[Fact]
 	public void G07_The_running_player_picks_up_coins()
 	{
+		PlayerPrefs.SetString("Spawn", "yes");
 		Start("Level1");
 		Wait(1.9f);
 		Assert.Equal(0, Pref("PlayerScore"));
@@ -29,6 +30,9 @@ public class GameJobs : GameTest
 		Assert.True(GameObject.Find("Player").transform.position.x > 5);
 		Assert.Equal(3 * Pref("CoinValue"), Pref("PlayerScore"));
 		Assert.Null(GameObject.Find("Coin1"));
+		Assert.Equal("SpringBrown", Clip("Spring"));
+		// the spawn flicker ends after 3 s
+		Assert.Equal(1f, GameObject.Find("Player").GetComponent<SpriteRenderer>().color.a);
 	}
 
 	[Fact]
@@ -155,6 +159,7 @@ public class GameJobs : GameTest
 		Engine.Frame();
 		Assert.Equal("SettingsBGReverse", Clip("SettingsPageEntry"));
 		Assert.False(Shown("SettingsBlackLayer"));
+		Assert.Equal(1f, GameObject.Find("BackBtn").GetComponent<SpriteRenderer>().color.a);
 
 		Assert.False(AudioListener.pause);
 		Click("SoundOn");
@@ -341,5 +346,8 @@ public class GameJobs : GameTest
 		Assert.Equal(3, Pref("Life"));
 		Assert.False(Shown("Buy"));
 		Assert.Empty(Engine.Errors);
+		PlayerPrefs.SetInt("PlayerScore", 600);
+		Engine.Frame();
+		Assert.True(Shown("Buy5Lives"));
 	}
 }

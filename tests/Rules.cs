@@ -44,6 +44,12 @@ public class Rules : GameTest
 		Engine.Frame();
 		Engine.Frame();
 		Assert.Equal(4, Pref("Life"));
+
+		// on a first run LoadScene may start before NSDK has saved the config's LifeCountNum
+		PlayerPrefs.DeleteAll();
+		Engine.Build(() => Scenes.Make("LoadScene").AddComponent<LoadScene>());
+		Engine.Frame();
+		Assert.Equal(10, Pref("Life"));
 	}
 
 	[Fact]

@@ -28,6 +28,7 @@ public class ToolJobs : GameTest
 		Input.SetMouse(from + new Vector3(4, 1, 0), false);
 		Engine.Frame();
 		Assert.Equal(from.x + 4, box.transform.position.x);
+		Assert.Equal(from.z, box.transform.position.z);
 		Input.SetMouse(from + new Vector3(4, 1, 0), false, true);
 		Engine.Frame();
 		Input.SetMouse(from, false);

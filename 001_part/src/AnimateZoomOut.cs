@@ -7,7 +7,8 @@ public class AnimateZoomOut : MonoBehaviour
 	public float Speed = 1.0f;
 	public   void Update ()
 	{
-		Camera.main.fieldOfView = Mathf.Lerp (Camera.main.fieldOfView, TargetFOV, Speed * Time.deltaTime);
+		if (!CollisionScript.isLevelClear)
+			Camera.main.fieldOfView = Mathf.Lerp (Camera.main.fieldOfView, TargetFOV, Speed * Time.deltaTime);
 		
 		// On level clear zoom on bheem
 		if (CollisionScript.isLevelClear)

@@ -94,12 +94,12 @@ if(PlayerPrefs.GetString("ShowInfo")=="true") {
 	if(PlayerPrefs.GetString("ShowInfo")=="true"){
 		for(int i=0;i<Input.touchCount;i++)
 		{
-			if(Input.GetTouch(0).phase==TouchPhase.Moved)
+			if(Input.GetTouch(i).phase==TouchPhase.Moved)
 			{
-			Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;
+			Vector2 touchDeltaPosition = Input.GetTouch(i).deltaPosition;
 			transform.Translate(-touchDeltaPosition.x * 10f * Time.deltaTime, 0, 0);
 			
-			Vector2 endPos = Input.GetTouch(0).position;
+			Vector2 endPos = Input.GetTouch(i).position;
 			Vector2 dif = (endPos-startPosition);
 				
 				dist = Mathf.Sqrt(Mathf.Pow(dif.x,2)+Mathf.Pow(dif.y,2));
@@ -116,9 +116,9 @@ if(PlayerPrefs.GetString("ShowInfo")=="true") {
 				}	
 			}
 
-			if(Input.GetTouch(0).phase==TouchPhase.Began)
+			if(Input.GetTouch(i).phase==TouchPhase.Began)
 			{
-				startPosition=Input.GetTouch(0).position;
+				startPosition=Input.GetTouch(i).position;
 				startTime = Time.time;
 			}
 		}

@@ -20,6 +20,7 @@ private float dist;
                     if(hit.collider.tag == "Draggable")
                     {
                         Object = hit.transform;
+                        dist = hit.distance;
                         offSet = Object.position - hit.point;
                     }
                 }

@@ -146,7 +146,7 @@ public virtual void Start () {
 		else if(currentLevel<=maxLevelClear)
 		{
 			PlayerPrefs.SetInt("PlayerScore",(PlayerPrefs.GetInt("PlayerScore"))+PlayerPrefs.GetInt("CoinValue")/coinDevider);
-		coinThisLevel = coinThisLevel+PlayerPrefs.GetInt("CoinValue")/5;
+		coinThisLevel = coinThisLevel+PlayerPrefs.GetInt("CoinValue")/coinDevider;
 	
 		  GameObject SoundInst = (GameObject)Instantiate(coinCollectSound, colls.gameObject.transform.position, colls.gameObject.transform.rotation);
 		  Destroy(SoundInst,1f);	

@@ -23,7 +23,7 @@ public class DetectTouch : MonoBehaviour {
 	{	
 		if(Input.GetTouch(i).phase==TouchPhase.Began)
 		{
-			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
 			RaycastHit hit = new RaycastHit();
 
 			if(Physics.Raycast(ray,out hit,1000) && (!onlyTouch) && hit.collider.tag == "JumpCaller" && !UIScript.isPaused && !CollisionScript.isLevelClear && !JumpOnClick.isCollided)

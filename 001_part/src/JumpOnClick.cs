@@ -136,7 +136,7 @@ public class JumpOnClick: MonoBehaviour{
 			LoopRun.isSpawnReverse = true;
 			Destroy(coll.gameObject);
 		}
-		if (coll.gameObject.tag == "SlideAnim" && !notSliding) {
+		if (coll.gameObject.tag == "SlideAnim") {
 			notSliding = false;
 			isSlideAnim = true;
 			Destroy(coll.gameObject);
@@ -171,9 +171,9 @@ public class JumpOnClick: MonoBehaviour{
 			}
 		}else{
 			if(isReversed){
-				transform.Translate(new Vector3(-9,0,0)*Time.deltaTime);
+				transform.Translate(new Vector3(-runSpeed,0,0)*Time.deltaTime);
 			}else{
-				transform.Translate(new Vector3(9,0,0)*Time.deltaTime);
+				transform.Translate(new Vector3(runSpeed,0,0)*Time.deltaTime);
 			}
 		}
 	}
@@ -182,7 +182,7 @@ public class JumpOnClick: MonoBehaviour{
 		getPlayerPos = GameObject.Find("Player").transform.position;
 
 		if(!isGrounded && !isCollided && !isGameOver){
-			counterTimes += Time.fixedDeltaTime;
+			counterTimes += Time.deltaTime;
 			if(counterTimes >= 0.3f){
 				gameObject.GetComponent<Rigidbody2D>().mass = 2;
 				gameObject.GetComponent<Rigidbody2D>().gravityScale = 1.5f;
@@ -297,7 +297,7 @@ public class JumpOnClick: MonoBehaviour{
 				BheemSpine.runAnim = false;
 				BheemSpine.jumpAnim = true;
 				
-				jumpTime += Time.fixedDeltaTime;
+				jumpTime += Time.deltaTime;
 				if(jumpTime >= 0.15f){
 					isJumpLoop = true;
 				}

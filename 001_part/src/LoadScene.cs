@@ -29,7 +29,7 @@ public void Awake()
     
 public void Start()
     {
-        numOfLife = PlayerPrefs.GetInt("LifeCountNum");
+        numOfLife = PlayerPrefs.GetInt("LifeCountNum", numOfLife);
         if (!PlayerPrefs.HasKey("LastTime"))
         {
             LastTime = System.DateTime.Now;

@@ -92,7 +92,7 @@ public class QuickLife : MonoBehaviour
             buy4.SetActive(true);
             buy5.SetActive(false);
         }
-        if (lifeCanBuy == 5)
+        if (lifeCanBuy >= 5)
         {
             buy1.SetActive(true);
             buy2.SetActive(true);
@@ -100,12 +100,12 @@ public class QuickLife : MonoBehaviour
             buy4.SetActive(true);
             buy5.SetActive(true);
         }
-        if (coinNow > lifeCost)
+        if (coinNow >= lifeCost)
             minCoinAvailable = true;
         else
             minCoinAvailable = false;
         if (lifeCanBuy > 0)
-            lifeCanBuyText.text = "Life Can Buy : " + lifeAvailable;
+            lifeCanBuyText.text = "Life Can Buy : " + Mathf.Min(lifeCanBuy, lifeAvailable);
         if (lifeNow > 0)
             beginPlayButton.SetActive(true);
         if (getLife > 0)

@@ -45,6 +45,8 @@ public class SettingsPageEntry : MonoBehaviour
             backColor.a = 0;
             backBtn.gameObject.GetComponent<SpriteRenderer>().color = backColor;
         }
+        else
+            backBtn.gameObject.GetComponent<SpriteRenderer>().color = Color.white;
         if (UIScript.isSettingsPage)
         {
             settingAnim.Play("SettingsBG");

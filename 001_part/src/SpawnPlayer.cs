@@ -42,11 +42,12 @@ public class SpawnPlayer : MonoBehaviour
                 gameObject.GetComponent<SpriteRenderer>().color = flickerColor;
             }
             reloadTime += Time.deltaTime;
-            // reloadTime only grows here. At 60 fps it passes 3 after about 180 frames.
+            // At 60 fps reloadTime passes 3 after about 180 frames; it starts again for the next spawn.
             if (!(reloadTime < 3))
             {
                 JumpOnClick.isSpawned = false;
-                PlayerPrefs.SetString("Spawn", "yes");
+                reloadTime = 0;
+                PlayerPrefs.SetString("Spawn", "no");
             }
         }
         // Any other Spawn value, including a missing key, leaves the alpha unchanged.

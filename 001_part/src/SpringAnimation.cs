@@ -1,8 +1,8 @@
 /*
  * Plays spring or idle clips for the path colour saved in PathColor, switching on the static
  * playSpringAnim flag that other scripts can raise. Start reads the colour once and clears the
- * flag. Each frame, Update picks a clip and schedules MakeBoolVarOff one second later to drop the
- * flag back to false.
+ * flag. Each frame, Update picks a clip; while the flag is up it schedules MakeBoolVarOff one second
+ * later to drop the flag back to false, and while idle it cancels what is still scheduled.
  */
 using System;
 using Boo.Lang.Runtime;
@@ -49,7 +49,7 @@ public class SpringAnimation : MonoBehaviour
         if (!playSpringAnim && pathColor== "Green")
         {
             anim.Play("IdleSpring");
-            Invoke("MakeBoolVarOff", 1f);
+            CancelInvoke("MakeBoolVarOff");
         }
         if (playSpringAnim && pathColor== "Brown")
         {
@@ -59,7 +59,7 @@ public class SpringAnimation : MonoBehaviour
         if (!playSpringAnim && pathColor== "Brown")
         {
             anim.Play("IdleBrown");
-            Invoke("MakeBoolVarOff", 1f);
+            CancelInvoke("MakeBoolVarOff");
         }
     }
 }

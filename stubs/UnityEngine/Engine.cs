@@ -245,6 +245,7 @@ namespace UnityEngine
 		}
 
 		internal static void ScheduleInvoke(MonoBehaviour target, string method, float delay) => invokes.Add((target, method, clock + delay));
+		internal static void CancelInvoke(MonoBehaviour target, string method) => invokes.RemoveAll(i => i.target == target && i.method == method);
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{

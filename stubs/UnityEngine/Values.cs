@@ -94,6 +94,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float Infinity = float.PositiveInfinity;
+		public static int Min(int a, int b) => Math.Min(a, b);
 		public static int Abs(int v) => Math.Abs(v);
 		public static float Abs(float v) => Math.Abs(v);
 		public static float Atan(float v) => (float)Math.Atan(v);
