@@ -21,7 +21,7 @@ public class SdkJobs : GameTest
 			Assert.Equal(25, Pref("CoinValue"));
 			Assert.Equal(0, Pref("FBOnOff"));
 			Assert.Equal(0, Pref("LifeTimer"));
-			Assert.Equal("\"u\"", PlayerPrefs.GetString("PromoURL"));
+			Assert.Equal("u", PlayerPrefs.GetString("PromoURL"));
 			Assert.Contains("Get_GAME_CONFIG", log);
 		}
 		finally
@@ -160,9 +160,11 @@ public class SdkJobs : GameTest
 		Assert.Equal(new Dictionary<string, string> { { "a", "1" }, { "b", "2" } }, CSharpUtil.getDictionaryFromHashMap(map));
 		Assert.Empty(CSharpUtil.getDictionaryFromHashMap(null));
 
-		var objects = CSharpUtil.getHashMapFromDictionaryObject(new Dictionary<string, object> { { "n", 5 }, { "f", true }, { "s", "x" } });
+		var objects = CSharpUtil.getHashMapFromDictionaryObject(new Dictionary<string, object> { { "n", 5 }, { "f", true }, { "none", null }, { "h", (short)7 }, { "s", "x" } });
 		Assert.Equal(5, objects.Call<int>("get", "n"));
 		Assert.True(objects.Call<bool>("get", "f"));
+		Assert.Equal(7, objects.Call<int>("get", "h"));
+		Assert.Equal("x", objects.Call<string>("get", "s"));
 
 		var list = CSharpUtil.getArrayListFromList(new List<string> { "p", "q" });
 		Assert.Equal(2, list.Call<int>("size"));
@@ -206,5 +208,6 @@ public class SdkJobs : GameTest
 				Assert.False(log.Trim().Length == 0, type.Name + "." + m.Name + " logged nothing");
 			}
 		}
+		Assert.Contains("onLinkCreated successTrue", Log(() => new LinkCreateCallBack().Invoke("onLinkCreated", new object[] { true, "l", null })));
 	}
 }

@@ -9,6 +9,6 @@ public class LinkCreateCallBack : AndroidJavaProxy
 
 	public void onLinkCreated(bool success, string link ,AndroidJavaObject error)
 	{
-		Debug.Log("onLinkCreated success" + success + "Link" + link + " error" + error.Call<string>("toString"));
+		Debug.Log("onLinkCreated success" + success + "Link" + link + " error" + error?.Call<string>("toString"));
 	}
 }

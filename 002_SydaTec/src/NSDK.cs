@@ -93,7 +93,7 @@ public class NSDK : MonoBehaviour
         setValues("santaMinValue", node["santaMinValue"].AsInt);
 
 		setValues ("CrossPromo", node ["CrossPromo"].AsInt);
-		setValues ("PromoURL", node ["PromoURL"].ToString());
+		setValues ("PromoURL", node ["PromoURL"].Value);
 		setValues ("PromoHour", node ["PromoHour"].AsInt);
 
 		if(NAZARASDK.Analytics.isEnabled())

@@ -1,5 +1,5 @@
 // Stand-in for the SimpleJSON library, written on System.Text.Json: JSON.Parse and a node's string
-// indexer, Count, AsInt, AsBool and ToString. A missing key gives an empty node (0, false, "").
+// indexer, Count, AsInt, AsBool, Value and ToString. A missing key gives an empty node (0, false, "").
 using System.Globalization;
 using System.Linq;
 using System.Text.Json;
@@ -47,6 +47,8 @@ namespace SimpleJSON
 				}
 			}
 		}
+
+		public string Value => element?.ValueKind == JsonValueKind.String ? element.Value.GetString() : ToString();
 
 		public override string ToString() => element?.GetRawText() ?? "";
 	}

@@ -58,9 +58,15 @@ namespace SydaTec
 				androidClassTable [typeof(float)] = "java.lang.Float";
 				androidClassTable [typeof(double)] = "java.lang.Double";
 				androidClassTable [typeof(bool)] = "java.lang.Boolean";
+				androidClassTable [typeof(short)] = "java.lang.Short";
+				androidClassTable [typeof(byte)] = "java.lang.Byte";
 			}
 
-			string javaClassName = androidClassTable [v.GetType ()];
+			if (v == null)
+				return null;
+			string javaClassName;
+			if (!androidClassTable.TryGetValue (v.GetType (), out javaClassName))
+				return new AndroidJavaObject ("java.lang.String", v.ToString ());
 			return new AndroidJavaObject (javaClassName, v);
 		}
 		
@@ -85,9 +91,9 @@ namespace SydaTec
 			if (hm == null)
 				return param;
 			
-			AndroidJavaObject javaSet = hm.Call<AndroidJavaObject> ("keySet");
+			using AndroidJavaObject javaSet = hm.Call<AndroidJavaObject> ("keySet");
 			
-			AndroidJavaObject iterator = javaSet.Call<AndroidJavaObject> ("iterator");
+			using AndroidJavaObject iterator = javaSet.Call<AndroidJavaObject> ("iterator");
 			
 			if (iterator == null)
 				return param;
