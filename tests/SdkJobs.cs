@@ -208,6 +208,8 @@ public class SdkJobs : GameTest
 				Assert.False(log.Trim().Length == 0, type.Name + "." + m.Name + " logged nothing");
 			}
 		}
+		// a success comes with no error object
 		Assert.Contains("onLinkCreated successTrue", Log(() => new LinkCreateCallBack().Invoke("onLinkCreated", new object[] { true, "l", null })));
+		Assert.Contains("onInitSession successTrue", Log(() => new DeeplinkCallBack().Invoke("onInitSession", new object[] { true, null, null })));
 	}
 }

@@ -11,7 +11,7 @@ public class DeeplinkCallBack : AndroidJavaProxy
 
 	public void onInitSession(bool success,AndroidJavaObject j,AndroidJavaObject error)
 	{
-		Debug.Log("onInitSession success" + success + "error:" + error.Call<string>("toString"));
+		Debug.Log("onInitSession success" + success + "error:" + error?.Call<string>("toString"));
 	}
 
 }
