@@ -1,9 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public partial class LockDisplay : MonoBehaviour

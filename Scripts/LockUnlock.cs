@@ -1,10 +1,5 @@
 using System;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -22,8 +17,8 @@ public partial class LockUnlock : MonoBehaviour
     {
         if (!Application.loadedLevelName.Contains("LevelSelection") && Application.loadedLevelName.Contains("Level"))
             levelNum = UnityBuiltins.parseInt(Application.loadedLevelName.Substring(5));
-        if (!PlayerPrefs.HasKey(RuntimeServices.op_Addition("Level", levelNum.ToString())))
-            PlayerPrefs.SetInt(RuntimeServices.op_Addition("Level", levelNum.ToString()), 0);
+        if (!PlayerPrefs.HasKey("Level" + levelNum))
+            PlayerPrefs.SetInt("Level" + levelNum, 0);
         star1 = GameObject.Find("StarGlow1");
         star2 = GameObject.Find("StarGlow2");
         star3 = GameObject.Find("StarGlow3");
@@ -40,11 +35,11 @@ public partial class LockUnlock : MonoBehaviour
     }
     public virtual void Update()
     {
-        var highScore = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Level", levelNum.ToString()));
+        var highScore = PlayerPrefs.GetInt("Level" + levelNum);
         var totalStars = CollisionScript.starCount;
         var countDifference = (totalStars - highScore);
         if (countDifference > 0 && CollisionScript.isLevelClear)
-            PlayerPrefs.SetInt(RuntimeServices.op_Addition("Level", levelNum.ToString()), totalStars);
+            PlayerPrefs.SetInt("Level" + levelNum, totalStars);
         checkLock = PlayerPrefs.GetInt("Unlock");
         if ((checkLock <= levelNum) && (levelNum <= 10))
             if (CollisionScript.isLevelClear || UIScript.cheatTap >= 3)

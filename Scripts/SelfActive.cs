@@ -3,7 +3,6 @@
  * the flag is true.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

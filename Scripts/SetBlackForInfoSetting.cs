@@ -3,7 +3,6 @@
  * open, and hidden otherwise, rechecked every frame.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

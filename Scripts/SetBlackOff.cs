@@ -3,7 +3,6 @@
  * Start sets.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

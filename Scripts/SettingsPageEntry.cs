@@ -6,7 +6,6 @@
  * settingPageBack is set and the page has closed.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

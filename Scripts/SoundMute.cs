@@ -2,7 +2,6 @@
  * Shows either the sound icon or the mute icon from the saved Mute setting, rechecked every frame.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

@@ -4,7 +4,6 @@
  * reloadTime. Once three seconds have passed, it clears isSpawned.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

@@ -3,7 +3,6 @@
  * object with the coin sprite, 1 hides it, and 2 shows it with the connect sprite.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

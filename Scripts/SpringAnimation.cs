@@ -5,7 +5,6 @@
  * later to drop the flag back to false, and while idle it cancels what is still scheduled.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -35,7 +34,7 @@ public class SpringAnimation : MonoBehaviour
         // The colour is read only here, so a change saved later takes effect the next time Start
         // runs.
         pathColor = PlayerPrefs.GetString("PathColor");
-        Debug.Log(RuntimeServices.op_Addition("PathColor :", pathColor));
+        Debug.Log("PathColor :" + pathColor);
     }
 
     public virtual void Update()

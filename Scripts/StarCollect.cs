@@ -3,7 +3,6 @@
  * MoveStar, and its Animator is switched off.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

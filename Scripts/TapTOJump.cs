@@ -3,7 +3,6 @@
  * text when the game is over.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

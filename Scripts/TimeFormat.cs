@@ -2,7 +2,6 @@
  * Counts time down each frame and writes it to the TextMesh as minutes:seconds:hundredths.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

@@ -1,9 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 using SydaTec;
 
@@ -523,13 +520,7 @@ public class UIScript : MonoBehaviour
 					{
 						Application.LoadLevel("Level6");
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj;
-						obj = BtnSound;
-						if (!(obj is UnityEngine.Object))
-						{
-							obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 					if (raycastHit.collider.tag == "7" && levelUnlocked >= 6)
 					{
@@ -595,13 +586,7 @@ public class UIScript : MonoBehaviour
 					if (num2 > levelUnlocked + 1)
 					{
 						BtnSound = Instantiate(lockedLevelSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj2;
-						obj2 = BtnSound;
-						if (!(obj2 is UnityEngine.Object))
-						{
-							obj2 = RuntimeServices.Coerce(obj2, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj2, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 				}
 				int num3;
@@ -640,13 +625,7 @@ public class UIScript : MonoBehaviour
 					if (coinNow >= PlayerPrefs.GetInt("CostLife1"))
 					{
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj3;
-						obj3 = BtnSound;
-						if (!(obj3 is UnityEngine.Object))
-						{
-							obj3 = RuntimeServices.Coerce(obj3, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj3, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 						WaitForLifeTimer = false;
 						price = PlayerPrefs.GetInt("CostLife1");
 						lifeBuy = 1;
@@ -661,13 +640,7 @@ public class UIScript : MonoBehaviour
 					if (coinNow >= PlayerPrefs.GetInt("CostLife3"))
 					{
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj4;
-						obj4 = BtnSound;
-						if (!(obj4 is UnityEngine.Object))
-						{
-							obj4 = RuntimeServices.Coerce(obj4, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj4, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 						WaitForLifeTimer = false;
 						price = PlayerPrefs.GetInt("CostLife3");
 						lifeBuy = 3;
@@ -682,13 +655,7 @@ public class UIScript : MonoBehaviour
 					if (coinNow >= PlayerPrefs.GetInt("CostLife5"))
 					{
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj5;
-						obj5 = BtnSound;
-						if (!(obj5 is UnityEngine.Object))
-						{
-							obj5 = RuntimeServices.Coerce(obj5, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj5, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 						WaitForLifeTimer = false;
 						price = PlayerPrefs.GetInt("CostLife5");
 						lifeBuy = 5;
@@ -742,26 +709,14 @@ public class UIScript : MonoBehaviour
 				if (raycastHit.collider.CompareTag("BackBtn") && !LevelSelectPurchase.popUpActive && PlayerPrefs.GetString("ShowInfo") == "true")
 				{
 					BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-					object obj6;
-					obj6 = BtnSound;
-					if (!(obj6 is UnityEngine.Object))
-					{
-						obj6 = RuntimeServices.Coerce(obj6, typeof(UnityEngine.Object));
-					}
-					Destroy((UnityEngine.Object)obj6, 0.1f);
+					Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					loadLevelName = "SplashScreen";
 					StartCoroutine(PlayAnimation.playAnim());
 				}
 				if (raycastHit.collider.CompareTag("BackBtn") && LevelSelectPurchase.popUpActive && PlayerPrefs.GetString("ShowInfo") == "true")
 				{
 					BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-					object obj7;
-					obj7 = BtnSound;
-					if (!(obj7 is UnityEngine.Object))
-					{
-						obj7 = RuntimeServices.Coerce(obj7, typeof(UnityEngine.Object));
-					}
-					Destroy((UnityEngine.Object)obj7, 0.1f);
+					Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					Application.LoadLevel("LevelSelection");
 				}
 				if (raycastHit.collider.tag == "Next")
@@ -775,13 +730,7 @@ public class UIScript : MonoBehaviour
 						loadLevelName = "Next";
 						StartCoroutine(PlayAnimation.playAnim());
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj8;
-						obj8 = BtnSound;
-						if (!(obj8 is UnityEngine.Object))
-						{
-							obj8 = RuntimeServices.Coerce(obj8, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj8, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 				}
 				if (raycastHit.collider.tag == "SoundOn")
@@ -790,13 +739,7 @@ public class UIScript : MonoBehaviour
 					{
 						PlayerPrefs.SetInt("Mute", 0);
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj9;
-						obj9 = BtnSound;
-						if (!(obj9 is UnityEngine.Object))
-						{
-							obj9 = RuntimeServices.Coerce(obj9, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj9, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 				}
 				if (raycastHit.collider.tag == "Mute")
@@ -805,13 +748,7 @@ public class UIScript : MonoBehaviour
 					{
 						PlayerPrefs.SetInt("Mute", 1);
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj10;
-						obj10 = BtnSound;
-						if (!(obj10 is UnityEngine.Object))
-						{
-							obj10 = RuntimeServices.Coerce(obj10, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj10, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 				}
 				if (raycastHit.collider.CompareTag("Cheat") && soundValueCheck == 0 && !isPaused && !CollisionScript.isLevelClear && !JumpOnClick.isGameOver)
@@ -824,13 +761,7 @@ public class UIScript : MonoBehaviour
 					{
 						isSettingsPage = true;
 						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-						object obj11;
-						obj11 = BtnSound;
-						if (!(obj11 is UnityEngine.Object))
-						{
-							obj11 = RuntimeServices.Coerce(obj11, typeof(UnityEngine.Object));
-						}
-						Destroy((UnityEngine.Object)obj11, 0.1f);
+						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 					else
 					{
@@ -858,26 +789,14 @@ public class UIScript : MonoBehaviour
 									loadLevelName = "Menu";
 									StartCoroutine(PlayAnimation.playAnim());
 									BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-									object obj12;
-									obj12 = BtnSound;
-									if (!(obj12 is UnityEngine.Object))
-									{
-										obj12 = RuntimeServices.Coerce(obj12, typeof(UnityEngine.Object));
-									}
-									Destroy((UnityEngine.Object)obj12, 0.1f);
+									Destroy((UnityEngine.Object)BtnSound, 0.1f);
 								}
 								else
 								{
 									if (raycastHit.collider.tag == "Info")
 									{
 										BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-										object obj13;
-										obj13 = BtnSound;
-										if (!(obj13 is UnityEngine.Object))
-										{
-											obj13 = RuntimeServices.Coerce(obj13, typeof(UnityEngine.Object));
-										}
-										Destroy((UnityEngine.Object)obj13, 0.1f);
+										Destroy((UnityEngine.Object)BtnSound, 0.1f);
 										settingPageBack = true;
 										isSettingsPage = false;
 										isInfoPage = true;
@@ -887,13 +806,7 @@ public class UIScript : MonoBehaviour
 										if (raycastHit.collider.tag == "Refresh" && RegainLife.checkLifeCount != 0)
 										{
 											BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-											object obj14;
-											obj14 = BtnSound;
-											if (!(obj14 is UnityEngine.Object))
-											{
-												obj14 = RuntimeServices.Coerce(obj14, typeof(UnityEngine.Object));
-											}
-											Destroy((UnityEngine.Object)obj14, 0.1f);
+											Destroy((UnityEngine.Object)BtnSound, 0.1f);
 											MenuScript.SetUnPause(MenuScript.REFRESH);
 											loadLevelName = "LevelRefresh";
 											StartCoroutine(PlayAnimation.playAnim());
@@ -904,13 +817,7 @@ public class UIScript : MonoBehaviour
 											if (raycastHit.collider.tag == "Refresh" && isPaused == flag)
 											{
 												BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-												object obj15;
-												obj15 = BtnSound;
-												if (!(obj15 is UnityEngine.Object))
-												{
-													obj15 = RuntimeServices.Coerce(obj15, typeof(UnityEngine.Object));
-												}
-												Destroy((UnityEngine.Object)obj15, 0.1f);
+												Destroy((UnityEngine.Object)BtnSound, 0.1f);
 												Time.timeScale = 1;
 												isPaused = false;
 												MenuScript.SetUnPause(MenuScript.REFRESH);
@@ -922,13 +829,7 @@ public class UIScript : MonoBehaviour
 												if (raycastHit.collider.tag == "Refresh" && RegainLife.checkLifeCount == 0)
 												{
 													BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-													object obj16;
-													obj16 = BtnSound;
-													if (!(obj16 is UnityEngine.Object))
-													{
-														obj16 = RuntimeServices.Coerce(obj16, typeof(UnityEngine.Object));
-													}
-													Destroy((UnityEngine.Object)obj16, 0.1f);
+													Destroy((UnityEngine.Object)BtnSound, 0.1f);
 													isUseCoin = true;
 													Invoke("SetTag", 0.1f);
 													MenuScript.SetUnPause(MenuScript.REFRESH);
@@ -940,13 +841,7 @@ public class UIScript : MonoBehaviour
 														if (Application.loadedLevelName.Contains("LevelSelection"))
 														{
 															BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-															object obj17;
-															obj17 = BtnSound;
-															if (!(obj17 is UnityEngine.Object))
-															{
-																obj17 = RuntimeServices.Coerce(obj17, typeof(UnityEngine.Object));
-															}
-															Destroy((UnityEngine.Object)obj17, 0.1f);
+															Destroy((UnityEngine.Object)BtnSound, 0.1f);
 															LevelSelectPurchase.SetLevelSectionInApp();
 														}
 														else
@@ -962,13 +857,7 @@ public class UIScript : MonoBehaviour
 														if (raycastHit.collider.tag == "Confirm" && price <= coinNow)
 														{
 															BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-															object obj18;
-															obj18 = BtnSound;
-															if (!(obj18 is UnityEngine.Object))
-															{
-																obj18 = RuntimeServices.Coerce(obj18, typeof(UnityEngine.Object));
-															}
-															Destroy((UnityEngine.Object)obj18, 0.1f);
+															Destroy((UnityEngine.Object)BtnSound, 0.1f);
 															PlayerPrefs.SetInt("PlayerScore", PlayerPrefs.GetInt("PlayerScore") - price);
 															PlayerPrefs.SetInt("Life", PlayerPrefs.GetInt("Life") + lifeBuy);
 															isPurchased = true;
@@ -978,13 +867,7 @@ public class UIScript : MonoBehaviour
 															if (raycastHit.collider.tag == "Pause" && !isPaused && !CollisionScript.isLevelClear && !JumpOnClick.isGameOver && ActiveInactive.isTimer)
 															{
 																BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																object obj19;
-																obj19 = BtnSound;
-																if (!(obj19 is UnityEngine.Object))
-																{
-																	obj19 = RuntimeServices.Coerce(obj19, typeof(UnityEngine.Object));
-																}
-																Destroy((UnityEngine.Object)obj19, 0.1f);
+																Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																isPaused = true;
 																Time.timeScale = 0;
 																MenuScript.SetPause();
@@ -995,13 +878,7 @@ public class UIScript : MonoBehaviour
 																if (raycastHit.collider.tag == "Pause" && isPaused)
 																{
 																	BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																	object obj20;
-																	obj20 = BtnSound;
-																	if (!(obj20 is UnityEngine.Object))
-																	{
-																		obj20 = RuntimeServices.Coerce(obj20, typeof(UnityEngine.Object));
-																	}
-																	Destroy((UnityEngine.Object)obj20, 0.1f);
+																	Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																	isPaused = false;
 																	MenuScript.SetUnPause(MenuScript.RESUME);
 																	Time.timeScale = 1;
@@ -1027,13 +904,7 @@ public class UIScript : MonoBehaviour
 																		color6.b = (num15 = num9);
 																		raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color6;
 																		BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																		object obj21;
-																		obj21 = BtnSound;
-																		if (!(obj21 is UnityEngine.Object))
-																		{
-																			obj21 = RuntimeServices.Coerce(obj21, typeof(UnityEngine.Object));
-																		}
-																		Destroy((UnityEngine.Object)obj21, 0.1f);
+																		Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																		isPaused = false;
 																		Time.timeScale = 1;
 																		MenuScript.SetUnPause(MenuScript.RESUME);
@@ -1049,13 +920,7 @@ public class UIScript : MonoBehaviour
 																		{
 																			ExitGame.gameQuit = true;
 																			BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																			object obj22;
-																			obj22 = BtnSound;
-																			if (!(obj22 is UnityEngine.Object))
-																			{
-																				obj22 = RuntimeServices.Coerce(obj22, typeof(UnityEngine.Object));
-																			}
-																			Destroy((UnityEngine.Object)obj22, 0.1f);
+																			Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																		}
 																		else
 																		{
@@ -1063,26 +928,14 @@ public class UIScript : MonoBehaviour
 																			{
 																				ExitGame.isQuiting = false;
 																				BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																				object obj23;
-																				obj23 = BtnSound;
-																				if (!(obj23 is UnityEngine.Object))
-																				{
-																					obj23 = RuntimeServices.Coerce(obj23, typeof(UnityEngine.Object));
-																				}
-																				Destroy((UnityEngine.Object)obj23, 0.1f);
+																				Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																			}
 																			else
 																			{
 																				if (raycastHit.collider.tag == "ExitYes" && Application.loadedLevelName.Contains("Level"))
 																				{
 																					BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																					object obj24;
-																					obj24 = BtnSound;
-																					if (!(obj24 is UnityEngine.Object))
-																					{
-																						obj24 = RuntimeServices.Coerce(obj24, typeof(UnityEngine.Object));
-																					}
-																					Destroy((UnityEngine.Object)obj24, 0.1f);
+																					Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																					Time.timeScale = 1;
 																					Application.LoadLevel("LevelSelection");
 																				}
@@ -1092,26 +945,14 @@ public class UIScript : MonoBehaviour
 																					{
 																						PlayerPrefs.SetString("ShowInfo", "true");
 																						BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																						object obj25;
-																						obj25 = BtnSound;
-																						if (!(obj25 is UnityEngine.Object))
-																						{
-																							obj25 = RuntimeServices.Coerce(obj25, typeof(UnityEngine.Object));
-																						}
-																						Destroy((UnityEngine.Object)obj25, 0.1f);
+																						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																					}
 																					else
 																					{
 																						if (raycastHit.collider.tag == "InApp1")
 																						{
 																							BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																							object obj26;
-																							obj26 = BtnSound;
-																							if (!(obj26 is UnityEngine.Object))
-																							{
-																								obj26 = RuntimeServices.Coerce(obj26, typeof(UnityEngine.Object));
-																							}
-																							Destroy((UnityEngine.Object)obj26, 0.1f);
+																							Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																							NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_CURRENCY_10, new OnIabPurchaseFinishedListener());
 																						}
 																						else
@@ -1119,13 +960,7 @@ public class UIScript : MonoBehaviour
 																							if (raycastHit.collider.tag == "InApp2")
 																							{
 																								BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																								object obj27;
-																								obj27 = BtnSound;
-																								if (!(obj27 is UnityEngine.Object))
-																								{
-																									obj27 = RuntimeServices.Coerce(obj27, typeof(UnityEngine.Object));
-																								}
-																								Destroy((UnityEngine.Object)obj27, 0.1f);
+																								Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																								NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_CURRENCY_20, new OnIabPurchaseFinishedListener());
 																							}
 																							else
@@ -1133,13 +968,7 @@ public class UIScript : MonoBehaviour
 																								if (raycastHit.collider.tag == "InApp3")
 																								{
 																									BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																									object obj28;
-																									obj28 = BtnSound;
-																									if (!(obj28 is UnityEngine.Object))
-																									{
-																										obj28 = RuntimeServices.Coerce(obj28, typeof(UnityEngine.Object));
-																									}
-																									Destroy((UnityEngine.Object)obj28, 0.1f);
+																									Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																									NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_CURRENCY_30, new OnIabPurchaseFinishedListener());
 																								}
 																								else
@@ -1147,13 +976,7 @@ public class UIScript : MonoBehaviour
 																									if (raycastHit.collider.tag == "NoAd")
 																									{
 																										BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																										object obj29;
-																										obj29 = BtnSound;
-																										if (!(obj29 is UnityEngine.Object))
-																										{
-																											obj29 = RuntimeServices.Coerce(obj29, typeof(UnityEngine.Object));
-																										}
-																										Destroy((UnityEngine.Object)obj29, 0.1f);
+																										Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																										NAZARASDK.IAB.launchPurchaseFlow(GameConstants.IN_APP_NO_ADS, new OnIabPurchaseFinishedListener());
 																									}
 																									else
@@ -1164,13 +987,7 @@ public class UIScript : MonoBehaviour
 																											{
 																												LevelSelectPurchase.ClickCongratsOK();
 																												BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																												object obj30;
-																												obj30 = BtnSound;
-																												if (!(obj30 is UnityEngine.Object))
-																												{
-																													obj30 = RuntimeServices.Coerce(obj30, typeof(UnityEngine.Object));
-																												}
-																												Destroy((UnityEngine.Object)obj30, 0.1f);
+																												Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																											}
 																											else
 																											{
@@ -1193,26 +1010,14 @@ public class UIScript : MonoBehaviour
 																												if (raycastHit.collider.CompareTag("InAppLevelPack1"))
 																												{
 																													BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																													object obj31;
-																													obj31 = BtnSound;
-																													if (!(obj31 is UnityEngine.Object))
-																													{
-																														obj31 = RuntimeServices.Coerce(obj31, typeof(UnityEngine.Object));
-																													}
-																													Destroy((UnityEngine.Object)obj31, 0.1f);
+																													Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																												}
 																												else
 																												{
 																													if (raycastHit.collider.CompareTag("InAppLevelPack2"))
 																													{
 																														BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
-																														object obj32;
-																														obj32 = BtnSound;
-																														if (!(obj32 is UnityEngine.Object))
-																														{
-																															obj32 = RuntimeServices.Coerce(obj32, typeof(UnityEngine.Object));
-																														}
-																														Destroy((UnityEngine.Object)obj32, 0.1f);
+																														Destroy((UnityEngine.Object)BtnSound, 0.1f);
 																													}
 																													else
 																													{

@@ -167,10 +167,6 @@ namespace UnityEngine
 	}
 }
 
-namespace UnityEngine.SceneManagement { internal static class Namespace { } }
-namespace UnityEngine.EventSystems { internal static class Namespace { } }
-namespace UnityEngine.SocialPlatforms { internal static class Namespace { } }
-
 namespace UnityScript.Lang
 {
 	public static class UnityBuiltins
