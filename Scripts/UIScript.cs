@@ -190,42 +190,33 @@ public class UIScript : MonoBehaviour
 
 	public virtual void CheckForBuyButton()
 	{
-		float num;
 		Color color;
-		float num2;
 		Color color2;
-		float num3;
 		Color color3;
 		if (PlayerPrefs.GetInt("UNLOCK_11_15") == 1 || LevelStars.totalStarUpToL10 >= LevelStars.starForGate1 || PlayerPrefs.GetInt("Unlock") < 10)
 		{
 			Purchase1.gameObject.GetComponent<BoxCollider>().enabled = false;
-			num = 0.6f;
 			color = Purchase1.gameObject.GetComponent<SpriteRenderer>().color;
-			color.r = num;
+			color.r = 0.6f;
 			Purchase1.gameObject.GetComponent<SpriteRenderer>().color = color;
-			num2 = 0.6f;
 			color2 = Purchase1.gameObject.GetComponent<SpriteRenderer>().color;
-			color2.g = num2;
+			color2.g = 0.6f;
 			Purchase1.gameObject.GetComponent<SpriteRenderer>().color = color2;
-			num3 = 0.6f;
 			color3 = Purchase1.gameObject.GetComponent<SpriteRenderer>().color;
-			color3.b = num3;
+			color3.b = 0.6f;
 			Purchase1.gameObject.GetComponent<SpriteRenderer>().color = color3;
 		}
 		if (PlayerPrefs.GetInt("UNLOCK_16_20") == 1 || LevelStars.totalStarL11To15 >= LevelStars.starForGate2 || PlayerPrefs.GetInt("Unlock") < 15)
 		{
 			Purchase2.gameObject.GetComponent<BoxCollider>().enabled = false;
-			num = 0.6f;
 			color = Purchase2.gameObject.GetComponent<SpriteRenderer>().color;
-			color.r = num;
+			color.r = 0.6f;
 			Purchase2.gameObject.GetComponent<SpriteRenderer>().color = color;
-			num2 = 0.6f;
 			color2 = Purchase2.gameObject.GetComponent<SpriteRenderer>().color;
-			color2.g = num2;
+			color2.g = 0.6f;
 			Purchase2.gameObject.GetComponent<SpriteRenderer>().color = color2;
-			num3 = 0.6f;
 			color3 = Purchase2.gameObject.GetComponent<SpriteRenderer>().color;
-			color3.b = num3;
+			color3.b = 0.6f;
 			Purchase2.gameObject.GetComponent<SpriteRenderer>().color = color3;
 		}
 	}
@@ -237,23 +228,15 @@ public class UIScript : MonoBehaviour
 		Purchase1.gameObject.GetComponent<BoxCollider>().enabled = false;
 		Color color;
 		color = Purchase1.gameObject.GetComponent<SpriteRenderer>().color;
-		float num;
-		float num2;
-		float num3;
-		num = (num2 = (num3 = (float)0.6f));
-		color.r = num3;
+		color.r = 0.6f;
 		Purchase1.gameObject.GetComponent<SpriteRenderer>().color = color;
 		Color color2;
 		color2 = Purchase1.gameObject.GetComponent<SpriteRenderer>().color;
-		float num4;
-		num2 = (num4 = (float)0.6f);
-		color2.g = num4;
+		color2.g = 0.6f;
 		Purchase1.gameObject.GetComponent<SpriteRenderer>().color = color2;
 		Color color3;
 		color3 = Purchase1.gameObject.GetComponent<SpriteRenderer>().color;
-		float num5;
-		num3 = (num5 = (float)0.6f);
-		color3.b = num5;
+		color3.b = 0.6f;
 		Purchase1.gameObject.GetComponent<SpriteRenderer>().color = color3;
 	}
 
@@ -264,23 +247,15 @@ public class UIScript : MonoBehaviour
 		Purchase2.gameObject.GetComponent<BoxCollider>().enabled = false;
 		Color color;
 		color = Purchase2.gameObject.GetComponent<SpriteRenderer>().color;
-		float num;
-		float num2;
-		float num3;
-		num = (num2 = (num3 = (float)0.6f));
-		color.r = num3;
+		color.r = 0.6f;
 		Purchase2.gameObject.GetComponent<SpriteRenderer>().color = color;
 		Color color2;
 		color2 = Purchase2.gameObject.GetComponent<SpriteRenderer>().color;
-		float num4;
-		num2 = (num4 = (float)0.6f);
-		color2.g = num4;
+		color2.g = 0.6f;
 		Purchase2.gameObject.GetComponent<SpriteRenderer>().color = color2;
 		Color color3;
 		color3 = Purchase2.gameObject.GetComponent<SpriteRenderer>().color;
-		float num5;
-		num3 = (num5 = (float)0.6f);
-		color3.b = num5;
+		color3.b = 0.6f;
 		Purchase2.gameObject.GetComponent<SpriteRenderer>().color = color3;
 	}
 
@@ -294,48 +269,36 @@ public class UIScript : MonoBehaviour
 	{
 		ContinueBtn1 = GameObject.Find("Continue1");
 		ContinueBtn2 = GameObject.Find("Continue2");
-		float num;
 		Color color;
-		float num2;
 		Color color2;
-		float num3;
 		Color color3;
-		float num4;
 		Color color4;
-		float num5;
 		Color color5;
-		float num6;
 		Color color6;
 		if (LevelStars.totalStarUpToL10 >= LevelStars.starForGate1 && PlayerPrefs.GetInt("Unlock") >= 10 && PlayerPrefs.GetInt("ClearGate1") == 0)
 		{
 			ContinueBtn1.gameObject.GetComponent<BoxCollider>().enabled = true;
-			num = 1f;
 			color = ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color;
-			color.r = num;
+			color.r = 1f;
 			ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color = color;
-			num2 = 1f;
 			color2 = ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color;
-			color2.g = num2;
+			color2.g = 1f;
 			ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color = color2;
-			num3 = 1f;
 			color3 = ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color;
-			color3.b = num3;
+			color3.b = 1f;
 			ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color = color3;
 		}
 		if (LevelStars.totalStarL11To15 >= LevelStars.starForGate2 && PlayerPrefs.GetInt("Unlock") >= 15 && PlayerPrefs.GetInt("ClearGate2") == 0)
 		{
 			ContinueBtn2.gameObject.GetComponent<BoxCollider>().enabled = true;
-			num4 = 1f;
 			color4 = ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color;
-			color4.r = num4;
+			color4.r = 1f;
 			ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color = color4;
-			num5 = 1f;
 			color5 = ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color;
-			color5.g = num5;
+			color5.g = 1f;
 			ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color = color5;
-			num6 = 1f;
 			color6 = ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color;
-			color6.b = num6;
+			color6.b = 1f;
 			ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color = color6;
 		}
 	}
@@ -344,48 +307,36 @@ public class UIScript : MonoBehaviour
 	{
 		ContinueBtn1 = GameObject.Find("Continue1");
 		ContinueBtn2 = GameObject.Find("Continue2");
-		float num;
 		Color color;
-		float num2;
 		Color color2;
-		float num3;
 		Color color3;
-		float num4;
 		Color color4;
-		float num5;
 		Color color5;
-		float num6;
 		Color color6;
 		if (PlayerPrefs.GetInt("Continue1Clicked") == 1)
 		{
 			ContinueBtn1.gameObject.GetComponent<BoxCollider>().enabled = false;
-			num = 0.6f;
 			color = ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color;
-			color.r = num;
+			color.r = 0.6f;
 			ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color = color;
-			num2 = 0.6f;
 			color2 = ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color;
-			color2.g = num2;
+			color2.g = 0.6f;
 			ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color = color2;
-			num3 = 0.6f;
 			color3 = ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color;
-			color3.b = num3;
+			color3.b = 0.6f;
 			ContinueBtn1.gameObject.GetComponent<SpriteRenderer>().color = color3;
 		}
 		if (PlayerPrefs.GetInt("Continue2Clicked") == 1)
 		{
 			ContinueBtn2.gameObject.GetComponent<BoxCollider>().enabled = false;
-			num4 = 0.6f;
 			color4 = ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color;
-			color4.r = num4;
+			color4.r = 0.6f;
 			ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color = color4;
-			num5 = 0.6f;
 			color5 = ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color;
-			color5.g = num5;
+			color5.g = 0.6f;
 			ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color = color5;
-			num6 = 0.6f;
 			color6 = ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color;
-			color6.b = num6;
+			color6.b = 0.6f;
 			ContinueBtn2.gameObject.GetComponent<SpriteRenderer>().color = color6;
 		}
 	}
@@ -394,33 +345,33 @@ public class UIScript : MonoBehaviour
 	{
 		ActiveInactive.isTimer = true;
 		Time.timeScale = 1;
-		GameObject gameObject;
-		gameObject = GameObject.Find("Player");
-		gameObject.gameObject.GetComponent<Rigidbody2D>().isKinematic = false;
+		GameObject player;
+		player = GameObject.Find("Player");
+		player.gameObject.GetComponent<Rigidbody2D>().isKinematic = false;
 	}
 
 	public virtual void SetTag()
 	{
-		GameObject gameObject;
-		gameObject = GameObject.Find("Main Camera/Buy/UseCoin");
+		GameObject useCoin;
+		useCoin = GameObject.Find("Main Camera/Buy/UseCoin");
 		if (coinNow >= PlayerPrefs.GetInt("CostLife5"))
 		{
 			purchaseLife.tag = "Buy5";
-			gameObject.SetActive(false);
+			useCoin.SetActive(false);
 		}
 		else
 		{
 			if (coinNow >= PlayerPrefs.GetInt("CostLife3"))
 			{
 				purchaseLife.tag = "Buy3";
-				gameObject.SetActive(false);
+				useCoin.SetActive(false);
 			}
 			else
 			{
 				if (coinNow >= PlayerPrefs.GetInt("CostLife1"))
 				{
 					purchaseLife.tag = "Buy1";
-					gameObject.SetActive(false);
+					useCoin.SetActive(false);
 				}
 				else
 				{
@@ -429,9 +380,9 @@ public class UIScript : MonoBehaviour
 					{
 						this.purchaseLife.SetActive(false);
 					}
-					if (gameObject != null)
+					if (useCoin != null)
 					{
-						gameObject.SetActive(true);
+						useCoin.SetActive(true);
 					}
 				}
 			}
@@ -440,21 +391,21 @@ public class UIScript : MonoBehaviour
 
 	public virtual void SetPurchaseTag()
 	{
-		int num;
-		num = PlayerPrefs.GetInt("PlayerScore");
-		if (num >= PlayerPrefs.GetInt("CostLife5"))
+		int playerScore;
+		playerScore = PlayerPrefs.GetInt("PlayerScore");
+		if (playerScore >= PlayerPrefs.GetInt("CostLife5"))
 		{
 			purchaseBuy.tag = "PurchaseBuy5";
 		}
 		else
 		{
-			if (num >= PlayerPrefs.GetInt("CostLife3"))
+			if (playerScore >= PlayerPrefs.GetInt("CostLife3"))
 			{
 				purchaseBuy.tag = "PurchaseBuy3";
 			}
 			else
 			{
-				if (num >= PlayerPrefs.GetInt("CostLife1"))
+				if (playerScore >= PlayerPrefs.GetInt("CostLife1"))
 				{
 					purchaseBuy.tag = "PurchaseBuy1";
 				}
@@ -464,13 +415,11 @@ public class UIScript : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		bool flag;
-		flag = true;
 		if (cheatTap >= 3)
 		{
-			int num;
-			num = UnityBuiltins.parseInt(Application.loadedLevelName.Substring(5));
-			PlayerPrefs.SetInt(("Level" + num), 3);
+			int level;
+			level = UnityBuiltins.parseInt(Application.loadedLevelName.Substring(5));
+			PlayerPrefs.SetInt("Level" + level, 3);
 			CollisionScript.isLevelClear = true;
 			Invoke("CheatClearLevel", 2);
 		}
@@ -481,12 +430,8 @@ public class UIScript : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit raycastHit;
 			raycastHit = new RaycastHit();
-			float num;
-			num = 100f;
-			if (Physics.Raycast(ray, out raycastHit, num))
+			if (Physics.Raycast(ray, out raycastHit, 100f))
 			{
-				string tag;
-				tag = raycastHit.collider.tag;
 				if (RegainLife.checkLifeCount != 0)
 				{
 					if (raycastHit.collider.tag == "1")
@@ -579,21 +524,20 @@ public class UIScript : MonoBehaviour
 						Application.LoadLevel("Level20");
 					}
 				}
-				int num2;
+				int tappedLevel;
 				if (raycastHit.collider.tag.Length < 3)
 				{
-					num2 = int.Parse(raycastHit.collider.tag.ToString());
-					if (num2 > levelUnlocked + 1)
+					tappedLevel = int.Parse(raycastHit.collider.tag);
+					if (tappedLevel > levelUnlocked + 1)
 					{
 						BtnSound = Instantiate(lockedLevelSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
 						Destroy((UnityEngine.Object)BtnSound, 0.1f);
 					}
 				}
-				int num3;
 				if (RegainLife.checkLifeCount == 0 && raycastHit.collider.tag.Length < 3)
 				{
-					num3 = int.Parse(raycastHit.collider.tag.ToString());
-					if (num3 <= levelUnlocked + 1)
+					tappedLevel = int.Parse(raycastHit.collider.tag);
+					if (tappedLevel <= levelUnlocked + 1)
 					{
 						levelSelectionPurchase = true;
 						Debug.Log("===== SET PurchaseLife false");
@@ -665,35 +609,22 @@ public class UIScript : MonoBehaviour
 						isInAppPurchase = false;
 					}
 				}
-				GameObject gameObject;
-				float num4;
 				Color color;
-				float num5;
 				Color color2;
-				float num6;
 				Color color3;
-				float num7;
 				Color color4;
-				float num8;
 				Color color5;
-				float num9;
 				Color color6;
 				if (raycastHit.collider.tag == "PlayBtn" && !ExitGame.isQuiting && PlayerPrefs.GetInt("FBbonus") != 1)
 				{
-					num4 = 1f;
 					color = raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color;
-					float num10;
-					color.r = (num10 = num4);
+					color.r = 1f;
 					raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color;
-					num5 = 1f;
 					color2 = raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color;
-					float num11;
-					color2.g = (num11 = num5);
+					color2.g = 1f;
 					raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color2;
-					num6 = 1f;
 					color3 = raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color;
-					float num12;
-					color3.b = (num12 = num6);
+					color3.b = 1f;
 					raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color3;
 					buttonClickSound.Play();
 					if (PlayerPrefs.GetString("ShowInfo") == "false")
@@ -814,7 +745,7 @@ public class UIScript : MonoBehaviour
 										}
 										else
 										{
-											if (raycastHit.collider.tag == "Refresh" && isPaused == flag)
+											if (raycastHit.collider.tag == "Refresh" && isPaused)
 											{
 												BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
 												Destroy((UnityEngine.Object)BtnSound, 0.1f);
@@ -888,20 +819,14 @@ public class UIScript : MonoBehaviour
 																{
 																	if (raycastHit.collider.tag == "Resume" && isPaused)
 																	{
-																		num7 = 0.6f;
 																		color4 = raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color;
-																		float num13;
-																		color4.r = (num13 = num7);
+																		color4.r = 0.6f;
 																		raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color4;
-																		num8 = 0.6f;
 																		color5 = raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color;
-																		float num14;
-																		color5.g = (num14 = num8);
+																		color5.g = 0.6f;
 																		raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color5;
-																		num9 = 0.6f;
 																		color6 = raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color;
-																		float num15;
-																		color6.b = (num15 = num9);
+																		color6.b = 0.6f;
 																		raycastHit.collider.gameObject.GetComponent<SpriteRenderer>().color = color6;
 																		BtnSound = Instantiate(btnTapSound, raycastHit.collider.gameObject.transform.position, raycastHit.collider.gameObject.transform.rotation);
 																		Destroy((UnityEngine.Object)BtnSound, 0.1f);
@@ -1035,8 +960,9 @@ public class UIScript : MonoBehaviour
 																															{
 																																if (raycastHit.collider.CompareTag("FacebookBtn") && PlayerPrefs.GetInt("Bee7WallShowing") != 1)
 																																{
-																																	gameObject = GameObject.FindWithTag("MainCamera");
-																																	gameObject.SendMessage("checkForNetwork");
+																																	GameObject mainCamera;
+																																	mainCamera = GameObject.FindWithTag("MainCamera");
+																																	mainCamera.SendMessage("checkForNetwork");
 																																	if (PlayerPrefs.GetInt("Network") == 1)
 																																	{
 																																		Facebook.SendMessage("FBLogin");
@@ -1046,9 +972,9 @@ public class UIScript : MonoBehaviour
 																																{
 																																	if (raycastHit.collider.CompareTag("Disconnect"))
 																																	{
-																																		GameObject gameObject2;
-																																		gameObject2 = GameObject.FindWithTag("MainCamera");
-																																		gameObject2.SendMessage("checkForNetwork");
+																																		GameObject mainCamera;
+																																		mainCamera = GameObject.FindWithTag("MainCamera");
+																																		mainCamera.SendMessage("checkForNetwork");
 																																		if (PlayerPrefs.GetInt("Network") == 1)
 																																		{
 																																			Facebook.SendMessage("FBLogout");
@@ -1058,9 +984,9 @@ public class UIScript : MonoBehaviour
 																																	{
 																																		if (raycastHit.collider.CompareTag("Connect"))
 																																		{
-																																			GameObject gameObject3;
-																																			gameObject3 = GameObject.FindWithTag("MainCamera");
-																																			gameObject3.SendMessage("checkForNetwork");
+																																			GameObject mainCamera;
+																																			mainCamera = GameObject.FindWithTag("MainCamera");
+																																			mainCamera.SendMessage("checkForNetwork");
 																																			if (PlayerPrefs.GetInt("Network") == 1)
 																																			{
 																																				Facebook.SendMessage("FBLogin");
@@ -1171,11 +1097,11 @@ public class UIScript : MonoBehaviour
 
 	public virtual void SetPurchaseCoinsText()
 	{
-		GameObject gameObject;
-		gameObject = GameObject.Find("Main Camera/YouGotLife/DescriptionText");
-		TextMesh component;
-		component = gameObject.GetComponent<TextMesh>();
-		component.text = "You Have got " + COINS + " Coins";
+		GameObject descriptionText;
+		descriptionText = GameObject.Find("Main Camera/YouGotLife/DescriptionText");
+		TextMesh textMesh;
+		textMesh = descriptionText.GetComponent<TextMesh>();
+		textMesh.text = "You Have got " + COINS + " Coins";
 		Invoke("SetPurchaseTag", 0.1f);
 	}
 
