@@ -151,7 +151,7 @@ public class JumpOnClick: MonoBehaviour{
 	// To check grounded like isGrounded in Unity3D
 	public virtual void  UpdateGroundedStatus ()	{
 		// check to see if we're on the ground
-		isGrounded = (bool)Physics2D.OverlapCircle (groundCheck.position, 0.1f, mylayerMask);
+		isGrounded = Physics2D.OverlapCircle (groundCheck.position, 0.1f, mylayerMask);
 
 		// update the animator so it knows whether to go into jumping or not
 		anim.SetBool("grounded", isGrounded);

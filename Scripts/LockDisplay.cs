@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class LockDisplay : MonoBehaviour
+public class LockDisplay : MonoBehaviour
 {
     public GameObject levelNo2;
     public GameObject levelNo3;

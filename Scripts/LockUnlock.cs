@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 [Serializable]
-public partial class LockUnlock : MonoBehaviour
+public class LockUnlock : MonoBehaviour
 {
     public int levelNum;
     public static int checkLock;

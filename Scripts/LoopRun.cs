@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class LoopRun : MonoBehaviour
+public class LoopRun : MonoBehaviour
 {
     public GameObject spawnStraight;
     public GameObject spawnReverse;

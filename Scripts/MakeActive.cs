@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class MakeActive : MonoBehaviour
+public class MakeActive : MonoBehaviour
 {
     public GameObject objToActivate;
     public virtual void Start()
@@ -15,7 +15,7 @@ public partial class MakeActive : MonoBehaviour
     }
     public virtual void OnTriggerEnter2D(Collider2D colls)
     {
-        if (((Component)colls).gameObject.tag == "Player")
+        if (colls.gameObject.tag == "Player")
         {
             objToActivate.SetActive(true);
             Destroy(gameObject);

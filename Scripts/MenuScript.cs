@@ -58,18 +58,16 @@ public class MenuScript : MonoBehaviour
         blackLayer.SetActive(true);
     }
 
-    public static void SetUnPause(int MenuIndex)
+    public static void SetUnPause(int menuIndex)
     {
         if (Application.loadedLevelName.Contains("LevelSelection"))
             return;
 
-        int index = MenuIndex;
-
-        if (index == MENU)
+        if (menuIndex == MENU)
         {
             return;
         }
-        else if (index == REFRESH)
+        else if (menuIndex == REFRESH)
         {
             if (RegainLife.checkLifeCount != 0)
             {
@@ -88,7 +86,7 @@ public class MenuScript : MonoBehaviour
                 PlayerPrefs.SetInt("PlayerScore", PlayerPrefs.GetInt("PlayerScore") - CollisionScript.coinThisLevel);
             }
         }
-        else if (index == RESUME)
+        else if (menuIndex == RESUME)
         {
             if (pauseMenu != null)
                 pauseMenu.SetActive(false);
