@@ -21,11 +21,11 @@ public class Bee7GameWallManager : AndroidJavaProxy
 			if(virtualCurrencyAmount>0){
 				PlayerPrefs.SetInt("PlayerScore",PlayerPrefs.GetInt("PlayerScore")+ virtualCurrencyAmount);
 				// Send Anlytics event
-				GameObject Flurry_G = GameObject.Find("Flurry");
-				FlurryScript Flurry_S = Flurry_G.GetComponent<FlurryScript> ();
+				GameObject flurryObject = GameObject.Find("Flurry");
+				FlurryScript flurryScript = flurryObject.GetComponent<FlurryScript> ();
 				Dictionary<string,string> flurryParams = new Dictionary<string, string>();
 				flurryParams.Add ("RewardCoin",virtualCurrencyAmount.ToString());
-				Flurry_S.LogEvent ("BEE7_REWARD",flurryParams);
+				flurryScript.LogEvent ("BEE7_REWARD",flurryParams);
 			}
 
 		} catch (UnityException) {

@@ -71,18 +71,18 @@ namespace SydaTec
 		}
 		
 		public static AndroidJavaObject getArrayListFromList(List<string> parameters) {
-			AndroidJavaObject hashMap =null;
+			AndroidJavaObject arrayList =null;
 			
 			if(parameters != null){
 				
-				hashMap = new AndroidJavaObject("java.util.ArrayList");
+				arrayList = new AndroidJavaObject("java.util.ArrayList");
 				foreach(string key in parameters)
 				{
-					hashMap.Call<bool>("add",key);
+					arrayList.Call<bool>("add",key);
 				}
 				
 			}
-			return hashMap;
+			return arrayList;
 		}
 		
 		public static Dictionary<string, string> getDictionaryFromHashMap (AndroidJavaObject hm)

@@ -32,14 +32,14 @@ namespace SydaTec
 			AndroidJavaObject Curr10ProductDetails1 = inv.Call<AndroidJavaObject>("getSkuDetails","com.beltarix.throneofbali.inapp_currency_10");
 			AndroidJavaObject Curr20ProductDetails1 = inv.Call<AndroidJavaObject>("getSkuDetails","com.beltarix.throneofbali.inapp_currency_20");
 			AndroidJavaObject Curr30ProductDetails1 = inv.Call<AndroidJavaObject>("getSkuDetails","com.beltarix.throneofbali.inapp_currency_30");
-			AndroidJavaObject Unlock1_15ProductDetails1 = inv.Call<AndroidJavaObject>("getSkuDetails","com.beltarix.throneofbali.inapp_unlock_11_15");
+			AndroidJavaObject Unlock11_15ProductDetails1 = inv.Call<AndroidJavaObject>("getSkuDetails","com.beltarix.throneofbali.inapp_unlock_11_15");
 			AndroidJavaObject Unlock16_20ProductDetails1 = inv.Call<AndroidJavaObject>("getSkuDetails","com.beltarix.throneofbali.inapp_unlock_16_20");
 			Debug.Log("===== onQueryInventoryFinished 1111");
 			string PriceNoAds = NoAdsProductDetails1.Call<string>("getPrice");
 			string PriceCurr10 = Curr10ProductDetails1.Call<string>("getPrice");
 			string PriceCurr20 = Curr20ProductDetails1.Call<string>("getPrice");
 			string PriceCurr30 = Curr30ProductDetails1.Call<string>("getPrice");
-			string PriceUnLock11_15 = Unlock1_15ProductDetails1.Call<string>("getPrice");
+			string PriceUnLock11_15 = Unlock11_15ProductDetails1.Call<string>("getPrice");
 			string PriceUnLock16_20 = Unlock16_20ProductDetails1.Call<string>("getPrice");
 			Debug.Log("===== onQueryInventoryFinished 2222");
 			// Other code reads these fixed key names. The ad-removal price is only logged and is
@@ -56,14 +56,14 @@ namespace SydaTec
 			bool HasPurchaseCurr10 = inv.Call<bool>("hasPurchase","com.beltarix.throneofbali.inapp_currency_10");
 			bool HasPurchaseCurr20 = inv.Call<bool>("hasPurchase","com.beltarix.throneofbali.inapp_currency_20");
 			bool HasPurchaseCurr30 = inv.Call<bool>("hasPurchase","com.beltarix.throneofbali.inapp_currency_30");
-			bool HasPurchaseUnlock1_15 = inv.Call<bool>("hasPurchase","com.beltarix.throneofbali.inapp_unlock_11_15");
+			bool HasPurchaseUnlock11_15 = inv.Call<bool>("hasPurchase","com.beltarix.throneofbali.inapp_unlock_11_15");
 			bool HasPurchaseUnlock16_20 = inv.Call<bool>("hasPurchase","com.beltarix.throneofbali.inapp_unlock_16_20");
 			
 			Debug.Log("===== hasPurchase NO_ADS "+HasPurchaseNoAds);
 			Debug.Log("===== hasPurchase IN_APP_CURRENCY_10 "+HasPurchaseCurr10);
 			Debug.Log("===== hasPurchase IN_APP_CURRENCY_20 "+HasPurchaseCurr20);
 			Debug.Log("===== hasPurchase IN_APP_CURRENCY_30 "+HasPurchaseCurr30);
-			Debug.Log("===== hasPurchase IN_APP_UNLOCK_11_15 "+HasPurchaseUnlock1_15);
+			Debug.Log("===== hasPurchase IN_APP_UNLOCK_11_15 "+HasPurchaseUnlock11_15);
 			Debug.Log("===== hasPurchase IN_APP_UNLOCK_16_20 "+HasPurchaseUnlock16_20);
 			
             // Nothing here ever sets NO_ADS back to 0. An earlier 1 stays in place even if a later

@@ -32,7 +32,7 @@ namespace SydaTec
 
 		public void onVideoView75 () 
 		{
-			Debug.Log ("oonVideoView75");
+			Debug.Log ("onVideoView75");
 		}
 
 		public void onAdFinished ()

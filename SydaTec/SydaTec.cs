@@ -669,10 +669,10 @@ namespace SydaTec
 						bool pack1 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_currency_10");
 						bool pack2 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_currency_20");
 						bool pack3 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_currency_30");
-						bool pack4 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_unlock_11_15");
-						bool pack5 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_unlock_16_20");
+						bool unlock11_15 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_unlock_11_15");
+						bool unlock16_20 = purchaseItem.Equals("com.beltarix.throneofbali.inapp_unlock_16_20");
 						
-						Debug.Log("===== After Check Skus "+NO_ADS+" "+pack1+" "+pack2+" "+pack3+" "+pack4+" "+pack5);
+						Debug.Log("===== After Check Skus "+NO_ADS+" "+pack1+" "+pack2+" "+pack3+" "+unlock11_15+" "+unlock16_20);
 						
 						if(NO_ADS)
 						{
@@ -704,11 +704,11 @@ namespace SydaTec
 							fScript.LogEvent("COINS_PURCHASE_SUCCESS",params1);
 							
 						}
-						else if(pack4)
+						else if(unlock11_15)
 						{
 							
 						}
-						else if(pack5)
+						else if(unlock16_20)
 						{
 							
 						}
@@ -738,12 +738,12 @@ namespace SydaTec
 				Debug.Log("===== onIabSetupFinished");
 				
 				string[] SKUS = {  "com.beltarix.throneofbali.inapp_no_ads","com.beltarix.throneofbali.inapp_currency_10", "com.beltarix.throneofbali.inapp_currency_20","com.beltarix.throneofbali.inapp_currency_30", "com.beltarix.throneofbali.inapp_unlock_11_15","com.beltarix.throneofbali.inapp_unlock_16_20" };
-				List<string> intList = new List<string>(SKUS);
+				List<string> skuIdList = new List<string>(SKUS);
 				
-				AndroidJavaObject skuList = CSharpUtil.getArrayListFromList(intList);
+				AndroidJavaObject skuList = CSharpUtil.getArrayListFromList(skuIdList);
 				
-				AndroidJavaObject array1 = skuList.Call<AndroidJavaObject>("subList",new object[2]{0,SKUS.Length});
-				NAZARASDK.IAB.queryInventory(array1, new QueryInventoryFinishedListener());
+				AndroidJavaObject skuSubList = skuList.Call<AndroidJavaObject>("subList",new object[2]{0,SKUS.Length});
+				NAZARASDK.IAB.queryInventory(skuSubList, new QueryInventoryFinishedListener());
 				
 				
 				
