@@ -5,7 +5,7 @@ using Xunit;
 public class GameJobs : GameTest
 {
 	[Fact]
-	public void G02_Play_on_the_splash_takes_a_first_time_player_to_Level1()
+	public void Play_on_the_splash_takes_a_first_time_player_to_Level1()
 	{
 		PlayerPrefs.SetInt("FIRST_TIME", 1);
 		Start("SplashScreen");
@@ -18,7 +18,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G07_The_running_player_picks_up_coins()
+	public void The_running_player_picks_up_coins()
 	{
 		PlayerPrefs.SetString("Spawn", "yes");
 		Start("Level1");
@@ -36,7 +36,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G05_Facebook_connect_pays_the_first_login_bonus_once_and_disconnect_saves_2()
+	public void Facebook_connect_pays_the_first_login_bonus_once_and_disconnect_saves_2()
 	{
 		PlayerPrefs.SetInt("FIRST_TIME", 1);
 		Start("SplashScreen");
@@ -60,7 +60,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G05_Without_a_network_nothing_is_sent_and_the_no_network_sign_shows()
+	public void Without_a_network_nothing_is_sent_and_the_no_network_sign_shows()
 	{
 		PlayerPrefs.SetInt("FIRST_TIME", 1);
 		Start("SplashScreen");
@@ -84,7 +84,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G13_The_coin_menu_shows_store_prices_and_an_unpaid_purchase_credits_nothing()
+	public void The_coin_menu_shows_store_prices_and_an_unpaid_purchase_credits_nothing()
 	{
 		PlayerPrefs.SetInt("Life", 0);
 		Start("LevelSelection");
@@ -99,7 +99,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G13_A_paid_purchase_credits_the_pack_or_removes_the_ads()
+	public void A_paid_purchase_credits_the_pack_or_removes_the_ads()
 	{
 		PlayerPrefs.SetInt("Life", 0);
 		Start("LevelSelection");
@@ -125,7 +125,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G01_The_first_daily_bonus_pays_50_coins_after_TapToContinue()
+	public void The_first_daily_bonus_pays_50_coins_after_TapToContinue()
 	{
 		Start("DailyBonus");
 		Assert.True(Shown("BonusMenu") && Shown("Tick1") && !Shown("Tick2"));
@@ -140,7 +140,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G03_Settings_and_info_pages_open_and_close_and_the_sound_setting_is_saved()
+	public void Settings_and_info_pages_open_and_close_and_the_sound_setting_is_saved()
 	{
 		PlayerPrefs.SetString("ShowInfo", "true");
 		Start("SplashScreen");
@@ -174,7 +174,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G04_Escape_opens_the_quit_dialog_and_ExitYes_quits()
+	public void Escape_opens_the_quit_dialog_and_ExitYes_quits()
 	{
 		PlayerPrefs.SetInt("FIRST_TIME", 1);
 		Start("SplashScreen");
@@ -192,7 +192,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G06_The_map_shows_locks_stars_and_gates_and_opens_unlocked_levels()
+	public void The_map_shows_locks_stars_and_gates_and_opens_unlocked_levels()
 	{
 		PlayerPrefs.SetString("ShowInfo", "true");
 		PlayerPrefs.SetInt("Unlock", 3);
@@ -218,7 +218,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G08_Touching_the_enemy_costs_a_life_and_this_levels_coins()
+	public void Touching_the_enemy_costs_a_life_and_this_levels_coins()
 	{
 		PlayerPrefs.SetInt("PlayerScore", 100);
 		Start("Level2");
@@ -233,7 +233,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G09_Reaching_the_flag_clears_the_level_and_saves_stars_and_Unlock()
+	public void Reaching_the_flag_clears_the_level_and_saves_stars_and_Unlock()
 	{
 		Start("Level1");
 		Wait(3.5f);
@@ -252,7 +252,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G10_Pause_resume_retry_and_menu()
+	public void Pause_resume_retry_and_menu()
 	{
 		Start("Level1");
 		Wait(2.2f);
@@ -292,7 +292,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G11_Lives_come_back_one_per_LifeTimer_since_LastTime()
+	public void Lives_come_back_one_per_LifeTimer_since_LastTime()
 	{
 		PlayerPrefs.SetInt("Life", 7);
 		PlayerPrefs.SetInt("T", 1);
@@ -310,7 +310,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G12_With_no_lives_Refresh_offers_lives_for_coins()
+	public void With_no_lives_Refresh_offers_lives_for_coins()
 	{
 		PlayerPrefs.SetInt("Life", 1);
 		PlayerPrefs.SetInt("PlayerScore", 2500);
@@ -328,7 +328,7 @@ public class GameJobs : GameTest
 	}
 
 	[Fact]
-	public void G12_Cart_opens_RegainLife_where_quick_lives_cost_100_coins()
+	public void Cart_opens_RegainLife_where_quick_lives_cost_100_coins()
 	{
 		PlayerPrefs.SetInt("Life", 2);
 		PlayerPrefs.SetInt("PlayerScore", 350);

@@ -9,7 +9,7 @@ using Xunit;
 public class SdkJobs : GameTest
 {
 	[Fact]
-	public void G14_NSDK_start_saves_the_config_service_values_and_zero_for_missing_keys()
+	public void NSDK_start_saves_the_config_service_values_and_zero_for_missing_keys()
 	{
 		string file = Path.GetTempFileName();
 		File.WriteAllText(file, "{\"gameConfig\": {\"CoinValue\": 25, \"FBOnOff\": false, \"PromoURL\": \"u\"}}");
@@ -34,7 +34,7 @@ public class SdkJobs : GameTest
 	static NSDK Nsdk => GameObject.Find("NSDK").GetComponent<NSDK>();
 
 	[Fact]
-	public void G15_Analytics_events_of_a_level_on_a_device_reach_the_analytics_service()
+	public void Analytics_events_of_a_level_on_a_device_reach_the_analytics_service()
 	{
 		Application.isEditor = false;
 		string log = Log(() => { Start("Level1"); Wait(3.5f); });
@@ -49,7 +49,7 @@ public class SdkJobs : GameTest
 	}
 
 	[Fact]
-	public void G16_A_finished_rewarded_video_adds_a_life_and_a_closed_interstitial_loads_the_next_level()
+	public void A_finished_rewarded_video_adds_a_life_and_a_closed_interstitial_loads_the_next_level()
 	{
 		Start("SplashScreen");
 		Assert.True(Nsdk.isVideoAvailable() && Nsdk.IsReady());
@@ -69,7 +69,7 @@ public class SdkJobs : GameTest
 	}
 
 	[Fact]
-	public void G17_Reward_merchandise_calls_reach_the_service_and_answer_their_observers()
+	public void Reward_merchandise_calls_reach_the_service_and_answer_their_observers()
 	{
 		string log = Log(() => Start("SplashScreen"));
 		Assert.Contains("RewardMerchandise.init 6", log);
@@ -100,7 +100,7 @@ public class SdkJobs : GameTest
 	}
 
 	[Fact]
-	public void G18_The_game_wall_pays_rewards_and_blocks_the_game_while_it_shows()
+	public void The_game_wall_pays_rewards_and_blocks_the_game_while_it_shows()
 	{
 		PlayerPrefs.SetInt("FIRST_TIME", 1);
 		Start("SplashScreen");
@@ -143,7 +143,7 @@ public class SdkJobs : GameTest
 	}
 
 	[Fact]
-	public void G19_A_Google_sign_in_saves_the_Google_id_and_reinits_the_API()
+	public void A_Google_sign_in_saves_the_Google_id_and_reinits_the_API()
 	{
 		Start("SplashScreen");
 		string log = Log(() => new GoogleLoginListener().Invoke("onTokenFetched", new object[] { true, AndroidJavaObject.Wrap(new GoogleUser()), null }));
@@ -153,7 +153,7 @@ public class SdkJobs : GameTest
 	}
 
 	[Fact]
-	public void G20_CSharpUtil_converts_between_CSharp_and_Java_collections()
+	public void CSharpUtil_converts_between_CSharp_and_Java_collections()
 	{
 		var map = CSharpUtil.getHashMapFromDictionary(new Dictionary<string, string> { { "a", "1" }, { "b", "2" } });
 		Assert.Equal("2", map.Call<string>("get", "b"));
@@ -189,7 +189,7 @@ public class SdkJobs : GameTest
 	}
 
 	[Fact]
-	public void G21_Every_other_observer_logs_its_line_when_the_Java_side_calls_it()
+	public void Every_other_observer_logs_its_line_when_the_Java_side_calls_it()
 	{
 		Start("SplashScreen");
 		var tested = new[] { typeof(AskPermissionObserver), typeof(InitApiObserver), typeof(VideoCallback), typeof(InterstitialCallback), typeof(AdCallback),

@@ -11,7 +11,7 @@ public class ToolJobs : GameTest
 	}
 
 	[Fact]
-	public void G22_Pinch_zoom_drag_camera_limits_and_distance_to_the_target()
+	public void Pinch_zoom_drag_camera_limits_and_distance_to_the_target()
 	{
 		Camera cam = null;
 		Engine.Build(() => cam = MakeCamera());
@@ -51,7 +51,7 @@ public class ToolJobs : GameTest
 	}
 
 	[Fact]
-	public void G23_The_level_score_adds_a_share_per_star_and_takes_one_per_lost_life()
+	public void The_level_score_adds_a_share_per_star_and_takes_one_per_lost_life()
 	{
 		var logic = Scenes.Make("Score").AddComponent<ScoringLogic>();
 		logic.coinCollected = 12;
