@@ -79,7 +79,6 @@ public class JumpOnClick: MonoBehaviour{
 		if(!PlayerPrefs.HasKey("RepetativeFail")){
 			PlayerPrefs.SetInt("RepetativeFail", 0);
 		}
-		var go = PlayerPrefs.GetInt("Life");
 		PlayerPrefs.Save();
 		bounceBack = false;
 		isCollided = false;

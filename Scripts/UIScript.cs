@@ -429,7 +429,6 @@ public class UIScript : MonoBehaviour
 			Ray ray;
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit raycastHit;
-			raycastHit = new RaycastHit();
 			if (Physics.Raycast(ray, out raycastHit, 100f))
 			{
 				if (RegainLife.checkLifeCount != 0)
